@@ -1,0 +1,17 @@
+using System;
+
+namespace G11nSDK
+{
+    class DateFormatter : BaseTimeFormatter
+    {
+        internal DateFormatter(System.Globalization.CultureInfo culture, System.TimeZoneInfo timezone, string customFormat) 
+            : base(culture, timezone, customFormat)
+        {
+        }
+
+        protected override string Convert(DateTime dt)
+        {
+            return dt.ToString("d", Culture);
+        }
+    }
+}

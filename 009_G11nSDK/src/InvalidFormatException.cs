@@ -1,0 +1,11 @@
+using System;
+
+namespace G11nSDK
+{
+    class InvalidFormatException : Exception
+    {
+        public InvalidFormatException()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace GarraVex;
+
+public partial class App : Application
+{
+}
