@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the suite and runs every test under Mono; the last line reads "N passed, N failed".
+set -u
+cd "$(dirname "$0")/.."
+dotnet build Suite.slnx -nologo -v q 2>&1 | grep -E "error|Build succeeded" || exit 1
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+out=$(mktemp -d)
+export MONO_REGISTRY_PATH="$out/registry" MONO_IOMAP=all
+xvfb-run -a mono "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
+line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out/log" | tail -1)
+[ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+bad=$((failed + errors))
+echo "$((total - failed - skipped)) passed, $bad failed"
+[ "$bad" -eq 0 ]
