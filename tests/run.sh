@@ -2,11 +2,14 @@
 # Builds the suite and runs every test under Mono; the last line reads "N passed, N failed".
 set -u
 cd "$(dirname "$0")/.."
-dotnet build Suite.slnx -nologo -v q 2>&1 | grep -E "error|Build succeeded" || exit 1
+dotnet build Suite.slnx -nologo -v q > /tmp/suite-build.log 2>&1 || { grep -E "error" /tmp/suite-build.log | sort -u; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
-export MONO_REGISTRY_PATH="$out/registry" MONO_IOMAP=all
-xvfb-run -a mono "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
+mkdir -p "$out/home"
+# each run has its own registry: LocalMachine under MONO_REGISTRY_PATH, CurrentUser under $HOME/.mono
+export MONO_REGISTRY_PATH="$out/registry" MONO_IOMAP=all HOME="$out/home"
+unset XDG_DATA_HOME XDG_CONFIG_HOME
+xvfb-run -a mono --debug "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out/log" | tail -1)
 [ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")

@@ -246,7 +246,7 @@ namespace PreLaunch
           // Loop through all registry subkeys under the root key "HKCU/SOFTWARE/Obrotro/Dazzle"
           foreach (string prelaunchResourceName in keyDazzle.GetSubKeyNames())
           {
-            if (prelaunchResourceName.Contains(PRELAUNCH_RESOURCE_NAME_PREFIX))
+            if (prelaunchResourceName.IndexOf(PRELAUNCH_RESOURCE_NAME_PREFIX, StringComparison.OrdinalIgnoreCase) >= 0)
             {
               // Open registry subkey with the participant's name
               keyResource = keyDazzle.OpenSubKey(prelaunchResourceName, true);
