@@ -2,6 +2,7 @@
 # Builds the suite and runs every test under Mono; the last line reads "N passed, N failed".
 set -u
 cd "$(dirname "$0")/.."
+bash stubs/build.sh || exit 1
 dotnet build Suite.slnx -nologo -v q > /tmp/suite-build.log 2>&1 || { grep -E "error" /tmp/suite-build.log | sort -u; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
