@@ -564,7 +564,7 @@ namespace CdfCollector
             else
             {
                 DisplayHelp();
-                Environment.ExitCode = -1;
+                ret = -1;
             }
             Environment.ExitCode = ret;
         }
