@@ -10,7 +10,8 @@ mkdir -p "$out/home"
 # each run has its own registry: LocalMachine under MONO_REGISTRY_PATH, CurrentUser under $HOME/.mono
 export MONO_REGISTRY_PATH="$out/registry" MONO_IOMAP=all HOME="$out/home"
 unset XDG_DATA_HOME XDG_CONFIG_HOME
-# logman.exe stand-in for the CDF collector
+# logman.exe stand-in for the CDF collector; the event log store and update history of the EnvInfo stand-ins
+export MONO_EVENTLOG_TYPE="local:$out/eventlog" WUA_HISTORY_FILE="$out/wua-history.txt"
 export SYSTEMROOT="$PWD/bin/windows"
 xvfb-run -a mono --debug "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out/log" | tail -1)
