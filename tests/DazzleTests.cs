@@ -131,6 +131,7 @@ public class StubTests
         {
             foreach (Form form in Application.OpenForms)
             {
+                if (!form.GetType().Name.Contains("MessageBox")) continue;
                 shown = form.Text;
                 form.Close();
                 timer.Stop();

@@ -13,7 +13,7 @@ unset XDG_DATA_HOME XDG_CONFIG_HOME
 # logman.exe stand-in for the CDF collector; the event log store and update history of the EnvInfo stand-ins
 export MONO_EVENTLOG_TYPE="local:$out/eventlog" WUA_HISTORY_FILE="$out/wua-history.txt"
 export SYSTEMROOT="$PWD/bin/windows"
-xvfb-run -a mono --debug "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
+timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono --debug "$runner" bin/Tests/Suite.Tests.dll -nocolor -parallel none -noshadow 2>&1 | tee "$out/log"
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out/log" | tail -1)
 [ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
