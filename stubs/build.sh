@@ -7,3 +7,4 @@ mkdir -p "$out"
 gcc -shared -fPIC -O2 -Wall -o "$out/libkernel32.so" kernel32.c -ldl
 gcc -shared -fPIC -O2 -Wall -o "$out/libuser32.so" user32.c
 gcc -shared -fPIC -O2 -Wall -Wl,-soname,libctxapclient64.so -o "$out/libctxapclient64.so" ctxapclient.c
+gcc -shared -fPIC -O2 -Wall -o "$out/libObrotroReceiverUpdaterHelper.so" updaterhelper.c

@@ -36,7 +36,7 @@ namespace GarraVex
             CWAHelper cwaHelper = new CWAHelper();
             // A previous admin install reads from the program-files folder, otherwise the current
             // user's temp folder.
-            string JsonFileLocation = UpdaterServiceUtility.NativeUpdaterHelper.IsPreviousAdminInstall() ? cwaHelper.GetProgramFilesObrotroLocation() : Path.GetTempPath();
+            string JsonFileLocation = NativeReceiverUpdaterHelper.NativeUpdaterHelper.IsPreviousAdminInstall() ? cwaHelper.GetProgramFilesObrotroLocation() : Path.GetTempPath();
             return Path.Combine(JsonFileLocation, "ObrotroPluginInstallInfo.json");
         }
     }
