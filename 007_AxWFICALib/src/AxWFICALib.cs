@@ -1290,3 +1290,599 @@ namespace AxWFICALib
 		}
 	}
 }
+
+namespace AxWFICALib
+{
+    using System.ComponentModel;
+    using System.Runtime.InteropServices;
+
+
+
+    public delegate void _IWindowEvents_OnMoveEventHandler(object sender, _IWindowEvents_OnMoveEvent e);
+
+
+
+    public delegate void _IWindowEvents_OnSizeEventHandler(object sender, _IWindowEvents_OnSizeEvent e);
+
+
+
+
+
+
+
+
+
+
+
+    public delegate void _IWindowEvents_OnCaptionChangeEventHandler(object sender, _IWindowEvents_OnCaptionChangeEvent e);
+
+
+
+    public delegate void _IWindowEvents_OnStyleChangeEventHandler(object sender, _IWindowEvents_OnStyleChangeEvent e);
+
+
+
+    public delegate void _IWindowEvents_OnSmallIconChangeEventHandler(object sender, _IWindowEvents_OnSmallIconChangeEvent e);
+
+
+
+    public delegate void _IWindowEvents_OnLargeIconChangeEventHandler(object sender, _IWindowEvents_OnLargeIconChangeEvent e);
+
+
+
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxwindowEventMulticaster : WFICALib._IWindowEvents
+    {
+
+        private Axwindow parent;
+
+        public AxwindowEventMulticaster(Axwindow parent)
+        {
+            this.parent = parent;
+        }
+
+
+
+        public virtual void OnMove(int xPos, int yPos)
+        {
+            _IWindowEvents_OnMoveEvent e = new _IWindowEvents_OnMoveEvent(xPos, yPos);
+            parent.RaiseOnOnMove(parent, e);
+        }
+
+        public virtual void OnSize(int width, int height)
+        {
+            _IWindowEvents_OnSizeEvent e = new _IWindowEvents_OnSizeEvent(width, height);
+            parent.RaiseOnOnSize(parent, e);
+        }
+
+        public virtual void OnActivate()
+        {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnOnActivate(parent, e);
+        }
+
+        public virtual void OnDeactivate()
+        {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnOnDeactivate(parent, e);
+        }
+
+        public virtual void OnMinimize()
+        {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnOnMinimize(parent, e);
+        }
+
+        public virtual void OnCaptionChange(string caption)
+        {
+            _IWindowEvents_OnCaptionChangeEvent e = new _IWindowEvents_OnCaptionChangeEvent(caption);
+            parent.RaiseOnOnCaptionChange(parent, e);
+        }
+
+        public virtual void OnStyleChange(int style, int extendedStyle)
+        {
+            _IWindowEvents_OnStyleChangeEvent e = new _IWindowEvents_OnStyleChangeEvent(style, extendedStyle);
+            parent.RaiseOnOnStyleChange(parent, e);
+        }
+
+        public virtual void OnSmallIconChange(string smallIconHash)
+        {
+            _IWindowEvents_OnSmallIconChangeEvent e = new _IWindowEvents_OnSmallIconChangeEvent(smallIconHash);
+            parent.RaiseOnOnSmallIconChange(parent, e);
+        }
+
+        public virtual void OnLargeIconChange(string largeIconHash)
+        {
+            _IWindowEvents_OnLargeIconChangeEvent e = new _IWindowEvents_OnLargeIconChangeEvent(largeIconHash);
+            parent.RaiseOnOnLargeIconChange(parent, e);
+        }
+
+        public virtual void OnDestroy()
+        {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnOnDestroy(parent, e);
+        }
+    }
+
+    [DefaultEvent("OnWindowCreate"), System.Windows.Forms.AxHost.ClsidAttribute("{1da5fbd9-3ed4-4617-9a95-334789a2b52a}")]
+    [DesignTimeVisibleAttribute(true)]
+    public class AxSession : System.Windows.Forms.AxHost
+    {
+
+        private WFICALib.ISession ocx;
+
+        private AxSessionEventMulticaster eventMulticaster;
+
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+
+        public AxSession() : 
+                base("1da5fbd9-3ed4-4617-9a95-334789a2b52a")
+        {
+
+        }
+
+        [DispIdAttribute(1)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [BrowsableAttribute(false)]
+        public virtual WFICALib.Windows TopLevelWindows
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TopLevelWindows", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.TopLevelWindows;
+            }
+        }
+
+        [BrowsableAttribute(false)]
+        [DispIdAttribute(2)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual WFICALib.Mouse Mouse
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Mouse", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.Mouse;
+            }
+        }
+
+        [DispIdAttribute(3)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [BrowsableAttribute(false)]
+        public virtual WFICALib.Keyboard Keyboard
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Keyboard", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.Keyboard;
+            }
+        }
+
+        [BrowsableAttribute(false)]
+        [DispIdAttribute(4)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual WFICALib.window ForegroundWindow
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ForegroundWindow", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.ForegroundWindow;
+            }
+        }
+
+        [DispIdAttribute(5)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool ReplayMode
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReplayMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.ReplayMode;
+            }
+            set
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReplayMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                ocx.ReplayMode = value;
+            }
+        }
+
+
+
+        public event _ISessionEvents_OnWindowCreateEventHandler OnWindowCreate;
+
+        public event _ISessionEvents_OnWindowDestroyEventHandler OnWindowDestroy;
+
+        public event _ISessionEvents_OnPingAckEventHandler OnPingAck;
+
+        public event _ISessionEvents_OnWindowForegroundEventHandler OnWindowForeground;
+
+
+
+        public virtual WFICALib.ScreenShot CreateFullScreenShot()
+        {
+            if ((object)ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateFullScreenShot", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            WFICALib.ScreenShot ret = ocx.CreateFullScreenShot();
+            return ret;
+        }
+
+        public virtual WFICALib.ScreenShot CreateScreenShot(int x, int y, int width, int height)
+        {
+            if ((object)ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateScreenShot", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            WFICALib.ScreenShot ret = ocx.CreateScreenShot(x, y, width, height);
+            return ret;
+        }
+
+        public virtual void SendPingRequest(string pingInfo)
+        {
+            if ((object)ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SendPingRequest", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            ocx.SendPingRequest(pingInfo);
+        }
+
+
+
+        protected override void CreateSink()
+        {
+
+            try
+            {
+                eventMulticaster = new AxSessionEventMulticaster(this);
+                cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(WFICALib._ISessionEvents));
+            }
+            catch
+            {
+            }
+        }
+
+        protected override void DetachSink()
+        {
+            try
+            {
+                cookie.Disconnect();
+            }
+            catch
+            {
+            }
+        }
+
+        protected override void AttachInterfaces()
+        {
+            try
+            {
+                this.ocx = ((WFICALib.ISession)(this.GetOcx()));
+            }
+            catch
+            {
+            }
+        }
+
+        internal void RaiseOnOnWindowCreate(object sender, _ISessionEvents_OnWindowCreateEvent e)
+        {
+            if (OnWindowCreate != null)
+            {
+                OnWindowCreate(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnWindowDestroy(object sender, _ISessionEvents_OnWindowDestroyEvent e)
+        {
+            if (OnWindowDestroy != null)
+            {
+                OnWindowDestroy(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnPingAck(object sender, _ISessionEvents_OnPingAckEvent e)
+        {
+            if (OnPingAck != null)
+            {
+                OnPingAck(sender, e);
+            }
+        }
+
+        internal void RaiseOnOnWindowForeground(object sender, _ISessionEvents_OnWindowForegroundEvent e)
+        {
+            if (OnWindowForeground != null)
+            {
+                OnWindowForeground(sender, e);
+            }
+        }
+    }
+
+    public class _ISessionEvents_OnWindowCreateEvent
+    {
+
+        public WFICALib.window window;
+
+        public _ISessionEvents_OnWindowCreateEvent(WFICALib.window window)
+        {
+            this.window = window;
+        }
+    }
+
+    public delegate void _ISessionEvents_OnWindowCreateEventHandler(object sender, _ISessionEvents_OnWindowCreateEvent e);
+
+
+
+    public class _ISessionEvents_OnWindowDestroyEvent
+    {
+
+        public WFICALib.window window;
+
+        public _ISessionEvents_OnWindowDestroyEvent(WFICALib.window window)
+        {
+            this.window = window;
+        }
+    }
+
+    public delegate void _ISessionEvents_OnWindowDestroyEventHandler(object sender, _ISessionEvents_OnWindowDestroyEvent e);
+
+
+
+    public class _ISessionEvents_OnPingAckEvent
+    {
+
+        public string pingInfo;
+
+        public int roundTripTime;
+
+        public _ISessionEvents_OnPingAckEvent(string pingInfo, int roundTripTime)
+        {
+            this.pingInfo = pingInfo;
+            this.roundTripTime = roundTripTime;
+        }
+    }
+
+    public delegate void _ISessionEvents_OnPingAckEventHandler(object sender, _ISessionEvents_OnPingAckEvent e);
+
+
+
+    public class _ISessionEvents_OnWindowForegroundEvent
+    {
+
+        public int windowID;
+
+        public _ISessionEvents_OnWindowForegroundEvent(int windowID)
+        {
+            this.windowID = windowID;
+        }
+    }
+
+    public delegate void _ISessionEvents_OnWindowForegroundEventHandler(object sender, _ISessionEvents_OnWindowForegroundEvent e);
+
+
+
+
+
+
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxSessionEventMulticaster : WFICALib._ISessionEvents
+    {
+
+        private AxSession parent;
+
+        public AxSessionEventMulticaster(AxSession parent)
+        {
+            this.parent = parent;
+        }
+
+
+
+        public virtual void OnWindowCreate(WFICALib.window window)
+        {
+            _ISessionEvents_OnWindowCreateEvent e = new _ISessionEvents_OnWindowCreateEvent(window);
+            parent.RaiseOnOnWindowCreate(parent, e);
+        }
+
+        public virtual void OnWindowDestroy(WFICALib.window window)
+        {
+            _ISessionEvents_OnWindowDestroyEvent e = new _ISessionEvents_OnWindowDestroyEvent(window);
+            parent.RaiseOnOnWindowDestroy(parent, e);
+        }
+
+        public virtual void OnPingAck(string pingInfo, int roundTripTime)
+        {
+            _ISessionEvents_OnPingAckEvent e = new _ISessionEvents_OnPingAckEvent(pingInfo, roundTripTime);
+            parent.RaiseOnOnPingAck(parent, e);
+        }
+
+        public virtual void OnWindowForeground(int windowID)
+        {
+            _ISessionEvents_OnWindowForegroundEvent e = new _ISessionEvents_OnWindowForegroundEvent(windowID);
+            parent.RaiseOnOnWindowForeground(parent, e);
+        }
+    }
+
+    [DefaultProperty("Item")]
+    [System.Windows.Forms.AxHost.ClsidAttribute("{30dbf909-6147-46c8-b02c-96b460712ed3}")]
+    [DesignTimeVisibleAttribute(true)]
+    public class AxWindows : System.Windows.Forms.AxHost, System.Collections.IEnumerable
+    {
+
+        private WFICALib.IWindows ocx;
+
+        public AxWindows() : 
+                base("30dbf909-6147-46c8-b02c-96b460712ed3")
+        {
+        }
+
+        [DispIdAttribute(0)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [BrowsableAttribute(false)]
+        public virtual WFICALib.window this[int n]
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Item", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx[n];
+            }
+        }
+
+        [DispIdAttribute(1)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual int Count
+        {
+            get
+            {
+                if ((object)ocx == null)
+                {
+                    throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Count", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.Count;
+            }
+        }
+
+
+
+        public virtual System.Collections.IEnumerator GetEnumerator()
+        {
+            if ((object)ocx == null)
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEnumerator", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            System.Collections.IEnumerator ret = ocx.GetEnumerator();
+            return ret;
+        }
+
+
+
+        protected override void AttachInterfaces()
+        {
+            try
+            {
+                this.ocx = ((WFICALib.IWindows)(this.GetOcx()));
+            }
+            catch
+            {
+            }
+        }
+    }
+
+    public delegate void _IICAClientEvents_OnChannelDataReceivedEventHandler(object sender, _IICAClientEvents_OnChannelDataReceivedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnClickEventHandler(object sender, _IICAClientEvents_OnClickEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnDisconnectSessionsEventHandler(object sender, _IICAClientEvents_OnDisconnectSessionsEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnDisconnectSessionsFailedEventHandler(object sender, _IICAClientEvents_OnDisconnectSessionsFailedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnLeaseLaunchEventEventHandler(object sender, _IICAClientEvents_OnLeaseLaunchEventEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnLogoffSessionsEventHandler(object sender, _IICAClientEvents_OnLogoffSessionsEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnLogoffSessionsFailedEventHandler(object sender, _IICAClientEvents_OnLogoffSessionsFailedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnReadyStateChangeEventHandler(object sender, _IICAClientEvents_OnReadyStateChangeEvent e);
+
+
+
+
+
+
+
+    public delegate void _IICAClientEvents_OnSessionAttachEventHandler(object sender, _IICAClientEvents_OnSessionAttachEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnSessionDetachEventHandler(object sender, _IICAClientEvents_OnSessionDetachEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnSessionEventPendingEventHandler(object sender, _IICAClientEvents_OnSessionEventPendingEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnSessionSwitchEventHandler(object sender, _IICAClientEvents_OnSessionSwitchEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowCreatedEventHandler(object sender, _IICAClientEvents_OnWindowCreatedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowDestroyedEventHandler(object sender, _IICAClientEvents_OnWindowDestroyedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowDisplayedEventHandler(object sender, _IICAClientEvents_OnWindowDisplayedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowHiddenEventHandler(object sender, _IICAClientEvents_OnWindowHiddenEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowMovedEventHandler(object sender, _IICAClientEvents_OnWindowMovedEvent e);
+
+
+
+    public delegate void _IICAClientEvents_OnWindowSizedEventHandler(object sender, _IICAClientEvents_OnWindowSizedEvent e);
+
+
+
+    public delegate void _IKeyboardEvents_OnKeyDownEventHandler(object sender, _IKeyboardEvents_OnKeyDownEvent e);
+
+
+
+    public delegate void _IKeyboardEvents_OnKeyUpEventHandler(object sender, _IKeyboardEvents_OnKeyUpEvent e);
+
+
+
+    public delegate void _IMouseEvents_OnMouseDownEventHandler(object sender, _IMouseEvents_OnMouseDownEvent e);
+
+
+
+    public delegate void _IMouseEvents_OnMouseUpEventHandler(object sender, _IMouseEvents_OnMouseUpEvent e);
+
+
+
+    public delegate void _IMouseEvents_OnMoveEventHandler(object sender, _IMouseEvents_OnMoveEvent e);
+
+
+
+    public delegate void _IScreenShotEvents_OnUpdateEventHandler(object sender, _IScreenShotEvents_OnUpdateEvent e);
+}
