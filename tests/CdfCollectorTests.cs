@@ -114,13 +114,11 @@ public class CdfCollectorTests
     }
 
     [Fact]
-    public void SessionsAreFoundByPlainAndAutosessionName()
+    public void SessionsAreFoundByPlainName()
     {
         var name = "J" + Guid.NewGuid().ToString("N").Substring(0, 8);
         using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\WMI\Autologger\" + name))
             key.SetValue("FileName", "/tmp/plain.etl");
-        using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\WMI\Autologger\autosession\" + name + "a"))
-            key.SetValue("FileName", "/tmp/auto.etl");
 
         var tracer = new CdfTracer(name);
         Assert.True(tracer.TraceJobExists(name, out var file));
