@@ -678,6 +678,7 @@ internal partial class Module1
         if (length == 0 || buffer[length - 1] != '\n')
         {
             buffer[length] = '\n';
+            buffer[length + 1] = '\0';
         }
         OutputDebugStringW(buffer);
     }
