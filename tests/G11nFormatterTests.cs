@@ -36,6 +36,7 @@ public class G11nFormatterTests
     public void ShortensWithTheCultureAbbreviations()
     {
         Assert.Equal("1,50 Mio.", F("{{format 1500000 'decimal' '2,shorten'}}", new CultureInfo("de-DE")));
+        Assert.Equal("500.00", F("{{format 500 'decimal' '2,shorten'}}"));
     }
 
     [Fact]

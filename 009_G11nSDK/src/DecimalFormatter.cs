@@ -78,7 +78,7 @@ namespace G11nSDK
             }
 
             var abs_number = System.Math.Floor(System.Math.Abs(number));
-            var index = 0;
+            var index = -1;
             
             if (culture.Equals(System.Globalization.CultureInfo.GetCultureInfo("es")))
             {
@@ -163,7 +163,7 @@ namespace G11nSDK
                 }
             }
 
-            return number.ToString(fmt, Culture) + texts[index];
+            return number.ToString(fmt, Culture) + (index < 0 ? string.Empty : texts[index]);
         }
     }
 }
