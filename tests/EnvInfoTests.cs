@@ -134,12 +134,23 @@ public class EnvInfoTests
     [InlineData("a,b", "\"a,b\"")]
     [InlineData("say \"hi\"", "\"say \"\"hi\"\"\"")]
     [InlineData("line\r\nnext", "\"line\r\nnext\"")]
-    [InlineData("a\rb", "ab")]
+    [InlineData("a\rb", "\"a\rb\"")]
+    [InlineData("a\nb", "\"a\nb\"")]
     [InlineData("end\r", "\"end\r\"")]
     public void ConvertToCsvQuotesCommasQuotesAndLineBreaks(string text, string expected)
     {
         var dir = NewDir();
         Assert.Equal(expected, new CtxEnvInfo(dir, null, true).ConvertToCsv(text));
+    }
+
+    [Fact]
+    public void NoConfigCollectsVariablesAndEventLogsWithTheDefaults()
+    {
+        Environment.SetEnvironmentVariable("ENVINFO_DEFAULT", "yes");
+        var dir = NewDir();
+        new CtxEnvInfo(dir, null, false).Collect(false);
+        Assert.Contains("ENVINFO_DEFAULT,", Read(dir, "EnvVariables", "EnvVariables.csv"));
+        Read(dir, "Event Logs", "System Event Log", "System Event Log.csv");
     }
 
     [Fact]

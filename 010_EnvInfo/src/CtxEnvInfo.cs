@@ -92,15 +92,15 @@ namespace EnvInfo
                                 switch (reader.GetAttribute("Text"))
                                 {
                                     case "Application Event Log":
-                                        int.TryParse(reader.GetAttribute("Days"), out daysAppEvntLog);
+                                        daysAppEvntLog = int.TryParse(reader.GetAttribute("Days"), out int appDays) ? appDays : daysAppEvntLog;
                                         TraceLogLine("ApplicationEventLog Days = " + daysAppEvntLog);
                                         break;
                                     case "System Event Log":
-                                        int.TryParse(reader.GetAttribute("Days"), out daysSysEvntLog);
+                                        daysSysEvntLog = int.TryParse(reader.GetAttribute("Days"), out int sysDays) ? sysDays : daysSysEvntLog;
                                         TraceLogLine("SystemEventLog Days = " + daysSysEvntLog);
                                         break;
                                     case "Security Event Log":
-                                        int.TryParse(reader.GetAttribute("Days"), out daysSecuEvntLog);
+                                        daysSecuEvntLog = int.TryParse(reader.GetAttribute("Days"), out int secuDays) ? secuDays : daysSecuEvntLog;
                                         TraceLogLine("SecurityEventLog Days = " + daysSecuEvntLog);
                                         break;
                                     default:
@@ -127,9 +127,9 @@ namespace EnvInfo
                     TraceLogLine("SystemEventLog Days = " + daysSysEvntLog);
                     TraceLogLine("SecurityEventLog Days = " + daysSecuEvntLog);
                 }
-                mos = new ManagementObjectSearcher();
-                mc = new ManagementClass();
             }
+            mos = new ManagementObjectSearcher();
+            mc = new ManagementClass();
         }
 
 
@@ -160,18 +160,9 @@ namespace EnvInfo
                             stringBuilder.Append("\"\"");
                             break;
                         case '\r':
-                            if (i + 1 == strTmp.Length)
-                            {
-                                hasComma = true;
-                                stringBuilder.Append(ch);
-                                break;
-                            }
-
-                            if (strTmp[i + 1] == '\n')
-                            {
-                                hasComma = true;
-                                stringBuilder.Append(ch);
-                            }
+                        case '\n':
+                            hasComma = true;
+                            stringBuilder.Append(ch);
                             break;
                         default:
                             stringBuilder.Append(ch);
@@ -473,6 +464,7 @@ namespace EnvInfo
         void GetWMIObjectsInOneCsvFile_v2(string dirPath, string csvFile, string strScope, string strSearch)
         {
             TraceLogLine("GetWMIObjectsInOneCsvFile_v2 Enter: strScope:{0}, strSearch:{1} ", strScope, strSearch);
+            ManagementObjectCollection? moc = null;
             StreamWriter? sw = null;
 
             try
@@ -491,7 +483,6 @@ namespace EnvInfo
                 Boolean first = true;
 
                 ManagementScope scope = new(strScope);
-                ManagementObjectCollection moc;
 
                 System.Management.EnumerationOptions options = new System.Management.EnumerationOptions();
                 options.Rewindable = false;
@@ -560,6 +551,8 @@ namespace EnvInfo
                 TraceLogLine("strScope: {0}, strSearch: {1}", strScope, strSearch);
                 if (sw != null)
                     sw.Close();
+                if (moc != null)
+                    moc.Dispose();
             }
             TraceLogLine("GetWMIObjectsInOneCsvFile_v2 Exit: strScope:{0}, strSearch:{1} ", strScope, strSearch);
         }
@@ -657,7 +650,7 @@ namespace EnvInfo
             {
                 if (sw != null)
                     sw.Close();
-                System.Diagnostics.Trace.WriteLine(ex.Message);
+                TraceEx(ex, System.Reflection.MethodInfo.GetCurrentMethod().ToString());
             }
             TraceLogLine("GetBin Exit ");
         }
