@@ -93,11 +93,14 @@ public class RDPViewerTests
     }
 
     [Fact]
-    public void EmptyTitleFallsBackToTheServerSection()
+    public void EmptyOrMissingTitleFallsBackToTheServerSection()
     {
-        var viewer = Open(Ica(""));
-        Assert.Equal("Office Desktop - Desktop Viewer (RDP)", viewer.Text);
-        viewer.Close();
+        foreach (var content in new[] { Ica(""), Ica("").Replace("Title=\n", "") })
+        {
+            var viewer = Open(content);
+            Assert.Equal("Office Desktop - Desktop Viewer (RDP)", viewer.Text);
+            viewer.Close();
+        }
     }
 
     /// <summary>Mono's X11 driver sends no WM_SIZE: deliver the one Windows sends after a maximize or minimize.</summary>

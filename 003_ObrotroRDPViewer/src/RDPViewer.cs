@@ -103,9 +103,9 @@ namespace Obrotro.RDPViewer
                 IcaFile = IniFile.LoadICAFile(dict["IcaFilePath"]);
             }
 
-            // An empty title falls back to the server section name.
+            // A missing or empty title falls back to the server section name.
             string candidateTitle = IcaFile.GetValue(null, "Title");
-            if (candidateTitle.Length == 0)
+            if (string.IsNullOrEmpty(candidateTitle))
                 candidateTitle = IcaFile.ServerSection;
             ConnectionTitle = candidateTitle;
 
