@@ -29,7 +29,7 @@ namespace FastConnectAPISupport
         {
             using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_RECONNECTION", out var isSigned);
             {
-                reconnectionEvent.Set();
+                isSigned = reconnectionEvent.Set();
 
                 return isSigned;
             }
@@ -39,7 +39,7 @@ namespace FastConnectAPISupport
         {
             using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_NORECONNECTION", out var isSigned);
             {
-                reconnectionEvent.Set();
+                isSigned = reconnectionEvent.Set();
 
                 return isSigned;
             }
