@@ -80,7 +80,7 @@ namespace CdfCollector
 
             if (CtxUtils.IsWinVistaOrHigher())
             {
-                var key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\WMI\Autologger");
+                using var key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\WMI\Autologger");
                 if (key != null)
                 {
                     foreach (string subName in key.GetSubKeyNames())
@@ -97,7 +97,7 @@ namespace CdfCollector
             else
             // WinXP / WinServer2003
             {
-                var key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\SysmonLog\Log Queries\");
+                using var key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\SysmonLog\Log Queries\");
                 if (key != null)
                 {
                     foreach (string subName in key.GetSubKeyNames())
@@ -243,13 +243,13 @@ namespace CdfCollector
             var traceFileNameInUse = false;
             jobName = "";
 
-            var pathWithInvariantFilename = Path.GetDirectoryName(traceFileName) + @"\" + Path.GetFileNameWithoutExtension(traceFileName);
+            var pathWithInvariantFilename = Path.Combine(Path.GetDirectoryName(traceFileName), Path.GetFileNameWithoutExtension(traceFileName));
 
             // Get all the current trace file names
             var traceFileDict = this.GetRunningTraceSessions();
             foreach (var keyValue in traceFileDict)
             {
-                traceFileNameInUse = keyValue.Value.StartsWith(traceFileName, StringComparison.CurrentCultureIgnoreCase);
+                traceFileNameInUse = keyValue.Value.StartsWith(pathWithInvariantFilename, StringComparison.CurrentCultureIgnoreCase);
                 if (traceFileNameInUse)
                 {
                     jobName = keyValue.Key;
@@ -359,6 +359,7 @@ namespace CdfCollector
             if (!string.IsNullOrEmpty(errorMsg))
             {
                 Utility.TraceError(MethodBase.GetCurrentMethod().Name, "Logman Create autosession job failed, Error: " + errorMsg);
+                File.Delete(moduleDefFile);
                 return false;
             }
 
@@ -369,6 +370,7 @@ namespace CdfCollector
                 if (!string.IsNullOrEmpty(errorMsg))
                 {
                     Utility.TraceError(MethodBase.GetCurrentMethod().Name, "Logman Create job failed, Error: " + errorMsg);
+                    File.Delete(moduleDefFile);
                     return false;
                 }
             }
@@ -546,9 +548,9 @@ namespace CdfCollector
                 string sessionName = cmdlineDict.GetValue("session");
                 string traceFilePath = cmdlineDict.GetValue("output");
                 string ctlFilePath = cmdlineDict.GetValue("ctl");
-                Int16 logLevel = Convert.ToInt16(cmdlineDict.GetValue("level") ?? "5");
-                int logSizeMB = Convert.ToInt32(cmdlineDict.GetValue("size") ?? "100");
-                if (!string.IsNullOrEmpty(sessionName) && !string.IsNullOrEmpty(traceFilePath) && !string.IsNullOrEmpty(ctlFilePath))
+                bool validNumbers = Int16.TryParse(cmdlineDict.GetValue("level") ?? "5", out Int16 logLevel);
+                validNumbers &= int.TryParse(cmdlineDict.GetValue("size") ?? "100", out int logSizeMB);
+                if (validNumbers && !string.IsNullOrEmpty(sessionName) && !string.IsNullOrEmpty(traceFilePath) && !string.IsNullOrEmpty(ctlFilePath))
                 {
                     var tracer = new CdfTracer(traceFilePath, sessionName, ctlFilePath, logLevel, logSizeMB);
                     bool success = tracer.Start();
@@ -625,7 +627,7 @@ namespace CdfCollector
         /// <param name="parameters"></param>
         public static void TraceLine(string functionName, String formatDescription, params object[] parameters)
         {
-            Console.WriteLine(functionName + ": " + formatDescription, parameters);
+            Console.WriteLine(functionName + ": " + (parameters.Length == 0 ? formatDescription : string.Format(formatDescription, parameters)));
         }
 
         /// <summary>
@@ -636,7 +638,7 @@ namespace CdfCollector
         /// <param name="parameters"></param>
         public static void TraceError(string functionName, String formatDescription, params object[] parameters)
         {
-            Console.Error.WriteLine(functionName + ": " + formatDescription, parameters);
+            Console.Error.WriteLine(functionName + ": " + (parameters.Length == 0 ? formatDescription : string.Format(formatDescription, parameters)));
         }
 
 
