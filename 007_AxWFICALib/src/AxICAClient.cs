@@ -2327,7 +2327,7 @@ namespace AxWFICALib
             }
         }
 
-        [DispId(1196), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DispId(1151), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual string Hotkey7Char
         {
             get
