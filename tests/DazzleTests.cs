@@ -189,8 +189,8 @@ public class PreLaunchConfigTests
 
             var at = DateTime.Now.AddHours(2);
             Configure("2", at.ToString("HH:mm") + "|" + Days(true));
-            Assert.True(PreLaunchConfig.ProcessPreLaunchStuff(out time));
-            Assert.InRange(time, 2 * 3600 - 120, 2 * 3600);
+            Assert.Equal(at.Date == DateTime.Today, PreLaunchConfig.ProcessPreLaunchStuff(out time));
+            if (at.Date == DateTime.Today) Assert.InRange(time, 2 * 3600 - 120, 2 * 3600);
 
             Configure("2", at.ToString("HH:mm") + "|" + Days(false));
             Assert.False(PreLaunchConfig.ProcessPreLaunchStuff(out time));

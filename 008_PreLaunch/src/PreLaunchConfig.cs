@@ -116,6 +116,7 @@ namespace PreLaunch
 
     private static PreLaunchState GetRootKeyForPreLaunch(out IRegistryKey key)
     {
+      key = null;
       try
       {
         key = Env.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Obrotro\ICA Client\Prelaunch");
@@ -139,6 +140,7 @@ namespace PreLaunch
       }
       catch (Exception)
       {
+        key?.Close();
         key = null;
         Tracer.Misc.Trace("GetRootKeyForPreLaunch: Exception caught, returning PreLaunchState.Disabled");
         return PreLaunchState.Disabled;
@@ -166,8 +168,8 @@ namespace PreLaunch
           currentDayOfWeek = 7;
         }
 
-        // If prelaunch scheduled for today then return after calculating resultant time
-        if (daysOfWeek[currentDayOfWeek - 1] == "1")
+        // If prelaunch scheduled for later today then return after calculating resultant time
+        if (daysOfWeek[currentDayOfWeek - 1] == "1" && parsedTime.TimeOfDay >= todaysDate.TimeOfDay)
         {
           DateTime dt = parsedTime - todaysDate.TimeOfDay;
           finalTimeForPreLaunch = dt.TimeOfDay.TotalSeconds;
@@ -178,7 +180,7 @@ namespace PreLaunch
         else
         {
           finalTimeForPreLaunch = PRELAUNCH_INVALID_TIME;
-          Tracer.Misc.Trace("CalculatePreLaunchTime: returning false, Not scheduled for today");
+          Tracer.Misc.Trace("CalculatePreLaunchTime: returning false, Not scheduled for later today");
         }
       }
       catch (Exception)
@@ -200,6 +202,7 @@ namespace PreLaunch
             if (string.Empty != prelaunchResourceName)
             {
                 string prelaunchResourceKeyPath = @"SOFTWARE\Obrotro\Dazzle\" + prelaunchResourceName;
+                key?.Close();
                 key = Env.Registry.CurrentUser.OpenSubKey(prelaunchResourceKeyPath, true);
                 if (key == null)
                 {
