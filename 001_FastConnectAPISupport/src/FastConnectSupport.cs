@@ -8,18 +8,18 @@ namespace FastConnectAPISupport
     {
         public static void InitialiseFcIsReconnectInProgressSessionSupport(int sessionCount)
         {
-            var isSuccessfull = false;
+            var isSuccessful = false;
 
             try
             {
-                isSuccessfull = sessionCount == 0 ? EmitIsNoReconnectInProgressEvent() : EmitIsReconnectInProgressEvent();
+                isSuccessful = sessionCount == 0 ? EmitIsNoReconnectInProgressEvent() : EmitIsReconnectInProgressEvent();
             }
             catch (Exception ex)
             {
                 Tracer.DServices.Error($"There was a problem while trying to initialise IsReconectInProgress Fast Connect SDK support: {ex.Message}");
             }
 
-            if (isSuccessfull == false)
+            if (isSuccessful == false)
             {
                 Tracer.DServices.Error("Unable to emit Fast Connect IsReconnectInProgress event.");
             }
@@ -27,21 +27,17 @@ namespace FastConnectAPISupport
 
         private static bool EmitIsReconnectInProgressEvent()
         {
-            using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_RECONNECTION", out var isSigned);
+            using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_RECONNECTION");
             {
-                isSigned = reconnectionEvent.Set();
-
-                return isSigned;
+                return reconnectionEvent.Set();
             }
         }
 
         private static bool EmitIsNoReconnectInProgressEvent()
         {
-            using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_NORECONNECTION", out var isSigned);
+            using EventWaitHandle reconnectionEvent = new(initialState: false, EventResetMode.ManualReset, "Local\\CTX_SSON_NORECONNECTION");
             {
-                isSigned = reconnectionEvent.Set();
-
-                return isSigned;
+                return reconnectionEvent.Set();
             }
         }
     }
