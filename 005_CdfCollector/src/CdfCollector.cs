@@ -34,7 +34,7 @@ namespace CdfCollector
         {
             TraceSessionName = traceSessionName;
 
-            LogLevel = (short)5;
+            LogLevel = 5;
             MaxSizeInMB = 100;
         }
 
@@ -168,7 +168,6 @@ namespace CdfCollector
         {
             Utility.TraceLine(MethodBase.GetCurrentMethod().Name, "Creating Module definition file.");
 
-            string moduleDefFile = "";
             var fileName = Path.GetTempFileName();
             using (var writer = new StreamWriter(fileName))
             {
@@ -176,11 +175,10 @@ namespace CdfCollector
                 {
                     writer.WriteLine("{{{0}}}\t0xfffffff\t{1}", keyValue.Value, LogLevel);
                 }
-                moduleDefFile = fileName;
             }
 
-            Utility.TraceLine(MethodBase.GetCurrentMethod().Name, "Module definition file created. File Path: " + moduleDefFile);
-            return moduleDefFile;
+            Utility.TraceLine(MethodBase.GetCurrentMethod().Name, "Module definition file created. File Path: " + fileName);
+            return fileName;
         }
 
 
@@ -205,7 +203,7 @@ namespace CdfCollector
                 var logSessionNameMatch = string.Compare(keyValue.Key, jobName, true);
                 var autoSessionNameMatch = string.Compare(keyValue.Key, autoSessionJob, true);
 
-                exists = logSessionNameMatch == 0 || autoSessionNameMatch == 0 ? true : false;
+                exists = logSessionNameMatch == 0 || autoSessionNameMatch == 0;
 
                 if (exists)
                 {
@@ -224,11 +222,7 @@ namespace CdfCollector
         /// <returns></returns>
         public bool TraceJobExists(string jobName)
         {
-            var exists = false;
-            var traceFile = "";
-            exists = TraceJobExists(jobName, out traceFile);
-
-            return exists;
+            return TraceJobExists(jobName, out _);
         }
 
 
@@ -304,8 +298,7 @@ namespace CdfCollector
                     return false;
                 }
 
-                var guidCtlMap = new Dictionary<string, Guid>();
-                guidCtlMap = ReadCtxCtlFile();
+                var guidCtlMap = ReadCtxCtlFile();
                 if (guidCtlMap.Count == 0)
                 {
                     Utility.TraceError(MethodBase.GetCurrentMethod().Name, "Number of Trace Provider module detected in CTL file is 0");
@@ -587,7 +580,7 @@ namespace CdfCollector
             if (string.IsNullOrEmpty(systemRoot))
             {
                 TraceError(MethodBase.GetCurrentMethod().Name, "Error: Expanding environment variable SYSTEMROOT");
-                return (string.Empty);
+                return string.Empty;
             }
 
             return Path.Combine(systemRoot, @"system32\logman.exe");
