@@ -50,10 +50,9 @@ namespace PreLaunch
     {
       Tracer.Misc.Trace("ProcessPreLaunchStuff: START");
       IRegistryKey key;
-      PreLaunchState preLaunchState = PreLaunchState.Disabled;
       bool resultOfPreLaunchProcessing = false;
 
-      preLaunchState = GetRootKeyForPreLaunch(out key);
+      PreLaunchState preLaunchState = GetRootKeyForPreLaunch(out key);
       if (preLaunchState != PreLaunchState.Disabled)
       {
         PreLaunchState schedulingState = CheckForPreLaunchConfiguration(key);
@@ -93,11 +92,11 @@ namespace PreLaunch
         if (key != null)
         {
           string state = key.GetValue("State").ToString();
-          if (state == PreLaunchState.Disabled.GetHashCode().ToString())
+          if (state == ((int)PreLaunchState.Disabled).ToString())
           {
             return PreLaunchState.Disabled;
           }
-          else if (state == PreLaunchState.JustInTime.GetHashCode().ToString())
+          else if (state == ((int)PreLaunchState.JustInTime).ToString())
           {
             return PreLaunchState.JustInTime;
           }
