@@ -59,7 +59,7 @@ namespace G11nSDK
                 {
                     if (SHORTEN.Equals(options[1]))
                     {
-                        return this.ComputeAverage(number, fmt);
+                        return this.Shorten(number, fmt);
                     }
                 }
             }
@@ -67,7 +67,7 @@ namespace G11nSDK
             return number.ToString("N", Culture);
         }
 
-        private string ComputeAverage(double number, string fmt)
+        private string Shorten(double number, string fmt)
         {
             string[] texts;
 
