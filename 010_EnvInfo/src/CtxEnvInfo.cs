@@ -192,16 +192,16 @@ namespace EnvInfo
         {
             try
             {
-                foreach (string sbk in regKey.GetValueNames())
+                foreach (string valueName in regKey.GetValueNames())
                 {
-                    RegistryValueKind kind = regKey.GetValueKind(sbk);
+                    RegistryValueKind kind = regKey.GetValueKind(valueName);
                     StringBuilder stringBuilder = new StringBuilder();
                     string strTmp = null;
                     Boolean first = true;
                     switch (kind)
                     {
                         case RegistryValueKind.MultiString:
-                            string[]? strs = (string[]?)regKey.GetValue(sbk);
+                            string[]? strs = (string[]?)regKey.GetValue(valueName);
                             first = true;
                             foreach (string str in strs)
                             {
@@ -212,7 +212,7 @@ namespace EnvInfo
                             break;
 
                         case RegistryValueKind.Binary:
-                            foreach (byte cByte in (byte[])regKey.GetValue(sbk))
+                            foreach (byte cByte in (byte[])regKey.GetValue(valueName))
                             {
                                 stringBuilder.AppendFormat("{0:X2}", cByte);
                             }
@@ -220,18 +220,18 @@ namespace EnvInfo
                             strTmp = "\"" + stringBuilder.ToString() + "\"";
                             break;
                         case RegistryValueKind.DWord:
-                            stringBuilder.AppendFormat("{0:X8}", regKey.GetValue(sbk));
+                            stringBuilder.AppendFormat("{0:X8}", regKey.GetValue(valueName));
                             // To be readable
                             strTmp = "\"" + stringBuilder.ToString() + "\"";
                             break;
                         case RegistryValueKind.QWord:
-                            stringBuilder.AppendFormat("{0:X16}", regKey.GetValue(sbk));
+                            stringBuilder.AppendFormat("{0:X16}", regKey.GetValue(valueName));
                             // To be readable
                             strTmp = "\"" + stringBuilder.ToString() + "\"";
                             break;
                         case RegistryValueKind.String:
                         case RegistryValueKind.ExpandString:
-                            stringBuilder.AppendFormat("{0}", regKey.GetValue(sbk));
+                            stringBuilder.AppendFormat("{0}", regKey.GetValue(valueName));
                             strTmp = ConvertToCsv(stringBuilder.ToString());
                             break;
                         default:
@@ -250,13 +250,13 @@ namespace EnvInfo
                         encodFrom.GetChars(toBytes, 0, toBytes.Length, toChars, 0);
                         string strAfter = new string(toChars);
 #pragma warning disable CA1305 // Specify IFormatProvider
-                        sw.WriteLine(string.Format(CultureInfo.CurrentCulture, "{0},{1},{2},{3},{4}", GetKeyHiveString(regKey.Name.Substring(0, indx)), regKey.Name.Substring(indx + 1), sbk, kind.ToString(), strAfter));
+                        sw.WriteLine(string.Format(CultureInfo.CurrentCulture, "{0},{1},{2},{3},{4}", GetKeyHiveString(regKey.Name.Substring(0, indx)), regKey.Name.Substring(indx + 1), valueName, kind.ToString(), strAfter));
 #pragma warning restore CA1305 // Specify IFormatProvider
                     }
                     else
                     {
 #pragma warning disable CA1305 // Specify IFormatProvider
-                        sw.WriteLine(string.Format(CultureInfo.CurrentCulture, "{0},{1},{2},{3},{4}", GetKeyHiveString(regKey.Name.Substring(0, indx)), regKey.Name.Substring(indx + 1), sbk, kind.ToString(), ""));
+                        sw.WriteLine(string.Format(CultureInfo.CurrentCulture, "{0},{1},{2},{3},{4}", GetKeyHiveString(regKey.Name.Substring(0, indx)), regKey.Name.Substring(indx + 1), valueName, kind.ToString(), ""));
 #pragma warning restore CA1305 // Specify IFormatProvider
                     }
                 }
@@ -573,31 +573,31 @@ namespace EnvInfo
 
             if (!bRecursive)
                 return;
-            foreach (string sbk in thisKey.GetSubKeyNames())
+            foreach (string subKeyName in thisKey.GetSubKeyNames())
             {
-                RegistryKey? ssk = null;
+                RegistryKey? subKey = null;
                 try
                 {
-                    ssk = thisKey.OpenSubKey(sbk, false);
+                    subKey = thisKey.OpenSubKey(subKeyName, false);
                 }
                 catch (System.Security.SecurityException ex)
                 {
                     TraceEx(ex, System.Reflection.MethodInfo.GetCurrentMethod().ToString());
-                    TraceLogLine("ThisKey: {0}, sbk: {1}", thisKey.ToString(), sbk);
-                    if (ssk == null)
+                    TraceLogLine("ThisKey: {0}, subKeyName: {1}", thisKey.ToString(), subKeyName);
+                    if (subKey == null)
                         TraceLogLine("The regKey is null");
                     continue;
                 }
                 catch (Exception ex)
                 {
                     TraceEx(ex, System.Reflection.MethodInfo.GetCurrentMethod().ToString());
-                    TraceLogLine("ThisKey: {0}, sbk: {1}", thisKey.ToString(), sbk);
+                    TraceLogLine("ThisKey: {0}, subKeyName: {1}", thisKey.ToString(), subKeyName);
                     continue;
                 }
-                if (ssk != null)
+                if (subKey != null)
                 {
-                    GetRegistry(ssk, bGetValue, bRecursive, sw);
-                    ssk.Close();
+                    GetRegistry(subKey, bGetValue, bRecursive, sw);
+                    subKey.Close();
                 }
             }
         }
@@ -759,9 +759,8 @@ namespace EnvInfo
             }
             else
             {
-                string[,]? regCheckTable = null;
                 TraceLogLine("Use Default");
-                regCheckTable = new string[,]
+                string[,] regCheckTable = new string[,]
 				{
 					{ "Obrotro", @"HKEY_LOCAL_MACHINE\Software\Obrotro", "FALSE" },
 					{ "Obrotro", @"HKEY_LOCAL_MACHINE\Software\Wow6432Node\Obrotro", "TRUE" },
