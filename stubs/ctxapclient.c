@@ -1,6 +1,6 @@
 /* Stand-in for the anti-keylogging module (ctxapclient64.dll / ctxapclient32.dll) that the protection service
  * loads into a process; built as libctxapclient64.so. It keeps the service's state in this process and exports
- * its functions by the ordinals EntryProtect (011_part) uses. It holds no validation key: no call is refused
+ * its functions by the ordinals EntryProtect (011_EntryProtect) uses. It holds no validation key: no call is refused
  * with ERROR_ACCESS_DENIED. EPStubQuery reads the state back for tests. */
 #include <errno.h>
 #include <stdint.h>

@@ -1,4 +1,4 @@
-/* Stand-in for the two kernel32.dll functions that EntryProtect (011_part) calls, for Mono on Linux:
+/* Stand-in for the two kernel32.dll functions that EntryProtect (011_EntryProtect) calls, for Mono on Linux:
  * GetModuleHandle finds a module only while it is loaded into the process ("x.dll" is looked up as libx.so),
  * GetProcAddress finds a module's function by ordinal through the module's ordinal table. */
 #define _GNU_SOURCE

@@ -1,4 +1,4 @@
-/* Stand-in for the user32.dll functions that EntryProtect (011_part) and the RDP viewer (003) call, for Mono on Linux:
+/* Stand-in for the user32.dll functions that EntryProtect (011_EntryProtect) and the RDP viewer (003) call, for Mono on Linux:
  * the small-icon size, and a window style word kept per window handle. */
 #include <stdint.h>
 

@@ -826,6 +826,6 @@ public static class EntryProtect
 
   private static IntPtr getEPModule()
   {
-    return GetModuleHandle(Environment.Is64BitProcess==true ? "ctxapclient64.dll" : "ctxapclient32.dll");
+    return GetModuleHandle(Environment.Is64BitProcess ? "ctxapclient64.dll" : "ctxapclient32.dll");
   }
 }
