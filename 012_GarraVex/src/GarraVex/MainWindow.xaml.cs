@@ -38,8 +38,8 @@ namespace GarraVex
             // Statuses other than installed, updated or failed land in neither list and are not
             // shown.
             List<UpdaterServiceUtility.Installer> failedInstalls = PluginInstallInfo.Installers.Where(p => p.InstallStatus == UpdaterServiceUtility.Models.InstallStatus.InstallFailed).ToList();
-            int successCount = successInstalls.Count();
-            int failedCount = failedInstalls.Count();
+            int successCount = successInstalls.Count;
+            int failedCount = failedInstalls.Count;
             bool expandSingleExpander = false;
             // Example: one success and no failures opens that expander. One of each leaves both
             // collapsed.
@@ -80,7 +80,7 @@ namespace GarraVex
             }
             else
             {
-                action_btn_text.Text = failedCount > 1 ? GarraVex.Resources.Resource.RetryFailedUpdates : GarraVex.Resources.Resource.RetryFailedUpdate; ;
+                action_btn_text.Text = failedCount > 1 ? GarraVex.Resources.Resource.RetryFailedUpdates : GarraVex.Resources.Resource.RetryFailedUpdate;
                 action_btn_details.Text = GarraVex.Resources.Resource.RetryDetails;
             }
 

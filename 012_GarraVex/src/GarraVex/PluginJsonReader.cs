@@ -36,8 +36,8 @@ namespace GarraVex
             CWAHelper cwaHelper = new CWAHelper();
             // A previous admin install reads from the program-files folder, otherwise the current
             // user's temp folder.
-            string JsonFileLocation = NativeReceiverUpdaterHelper.NativeUpdaterHelper.IsPreviousAdminInstall() ? cwaHelper.GetProgramFilesObrotroLocation() : Path.GetTempPath();
-            return Path.Combine(JsonFileLocation, "ObrotroPluginInstallInfo.json");
+            string jsonFileLocation = NativeReceiverUpdaterHelper.NativeUpdaterHelper.IsPreviousAdminInstall() ? cwaHelper.GetProgramFilesObrotroLocation() : Path.GetTempPath();
+            return Path.Combine(jsonFileLocation, "ObrotroPluginInstallInfo.json");
         }
     }
 }

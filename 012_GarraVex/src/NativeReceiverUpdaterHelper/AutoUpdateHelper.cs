@@ -105,14 +105,13 @@ namespace NativeReceiverUpdaterHelper
 
             try
             {
-                string pipeName = UpdaterServicePipeName;
-                pipeClient = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut);
+                pipeClient = new NamedPipeClientStream(".", UpdaterServicePipeName, PipeDirection.InOut);
 
                 // ReadMode can only be set on a connected pipe, so Connect has to come first.
                 pipeClient.Connect(PipeConnectionWaitTimeoutInMilliseconds);
                 pipeClient.ReadMode = PipeTransmissionMode.Message;
 
-                NativeUpdaterHelper.WriteUILog($"connecting to pipe: {pipeName}");
+                NativeUpdaterHelper.WriteUILog($"connecting to pipe: {UpdaterServicePipeName}");
 
                 // Reader and writer are not disposed themselves. Disposing the pipe in finally
                 // closes the stream they share.
@@ -124,7 +123,7 @@ namespace NativeReceiverUpdaterHelper
                 writer.WriteLine(serializedUpdateMessage);
                 writer.Flush();
 
-                NativeUpdaterHelper.WriteUILog($"Message sent to pipe - {pipeName}: {serializedUpdateMessage}");
+                NativeUpdaterHelper.WriteUILog($"Message sent to pipe - {UpdaterServicePipeName}: {serializedUpdateMessage}");
                 return IsUpdateInstallationTriggered(reader, writer);
             }
             catch (Exception ex)
@@ -149,27 +148,27 @@ namespace NativeReceiverUpdaterHelper
             uint exitCode = UPDATE_ERROR_INVALID_PROCESS;
             // Blocks until the service writes a line or closes the pipe. A closed pipe (null) and
             // a blank line both count as failure.
-            string jsonResposne = reader.ReadLine(); ;
+            string jsonResponse = reader.ReadLine();
 
-            if (string.IsNullOrWhiteSpace(jsonResposne))
+            if (string.IsNullOrWhiteSpace(jsonResponse))
             {
                 NativeUpdaterHelper.WriteUILog($"Updater Service got disconnected or crashed.");
                 return exitCode;
             }
 
-            NativeUpdaterHelper.WriteUILog($"Message received from updater service as response of trigger update installation: {jsonResposne}");
+            NativeUpdaterHelper.WriteUILog($"Message received from updater service as response of trigger update installation: {jsonResponse}");
 
             try
             {
                 // This first parse only reads MessageType. The same text is then parsed again as
                 // the concrete message type.
-                var namedPipeMessage = JsonConvert.DeserializeObject<NamedPipeMessage>(jsonResposne);
+                var namedPipeMessage = JsonConvert.DeserializeObject<NamedPipeMessage>(jsonResponse);
 
                 // Any other message type keeps the error code. Disconnect is sent only after a
                 // completed installation.
                 if (namedPipeMessage.MessageType.Equals(MessageType.InstallationCompleted))
                 {
-                    var installationMessage = JsonConvert.DeserializeObject<InstallationMessage>(jsonResposne);
+                    var installationMessage = JsonConvert.DeserializeObject<InstallationMessage>(jsonResponse);
                     exitCode = installationMessage.ExitCode;
                     SendDisconnectMessage(writer);
                 }

@@ -9,7 +9,7 @@ namespace NativeReceiverUpdaterHelper
     /// </summary>
     public interface INativeUpdaterHelperStub
     {
-        AUTOUPADTE_POLICY_OWNER GetAutoUpdatePolicyOwner();
+        AUTOUPDATE_POLICY_OWNER GetAutoUpdatePolicyOwner();
         bool IsPreviousAdminInstall();
         public int CopyAUBinariesToTempLoc(StringBuilder tempLocPath);
     }

@@ -37,7 +37,7 @@ namespace NativeReceiverUpdaterHelper
         CharSet = CharSet.Unicode,
         CallingConvention = CallingConvention.StdCall
         )]
-        public static extern AUTOUPADTE_POLICY_OWNER GetAutoUpdatePolicyOwner();
+        public static extern AUTOUPDATE_POLICY_OWNER GetAutoUpdatePolicyOwner();
 
         /// <summary>
         /// Gets data from  registry to scan for the target file

@@ -9,7 +9,7 @@ namespace NativeReceiverUpdaterHelper
     /// </summary>
     public class NativeUpdaterHelperStub : INativeUpdaterHelperStub
     {
-        public AUTOUPADTE_POLICY_OWNER GetAutoUpdatePolicyOwner() => NativeUpdaterHelper.GetAutoUpdatePolicyOwner();
+        public AUTOUPDATE_POLICY_OWNER GetAutoUpdatePolicyOwner() => NativeUpdaterHelper.GetAutoUpdatePolicyOwner();
         public bool IsPreviousAdminInstall() => NativeUpdaterHelper.IsPreviousAdminInstall();
         public int CopyAUBinariesToTempLoc(StringBuilder tempLocPath) => NativeUpdaterHelper.CopyAUBinariesToTempLoc(tempLocPath);
     }

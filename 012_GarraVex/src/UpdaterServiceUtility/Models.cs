@@ -68,7 +68,7 @@ namespace UpdaterServiceUtility.Models
     }
 
     /// <summary>Who set the auto-update policy.</summary>
-    public enum AUTOUPADTE_POLICY_OWNER
+    public enum AUTOUPDATE_POLICY_OWNER
     {
         None = 0,
         User = 1,
