@@ -157,8 +157,8 @@ namespace Obrotro.RDPViewer
                 Size clientSize = startingBounds.Size;
                 // The fallback is 80% of the primary working area, e.g. 1920x1040 gives 1536x832.
                 // Only the size is set; the location comes from the form's start position.
-                clientSize.Width = (int)((float)clientSize.Width * 0.8);
-                clientSize.Height = (int)((float)clientSize.Height * 0.8);
+                clientSize.Width = (int)(clientSize.Width * 0.8);
+                clientSize.Height = (int)(clientSize.Height * 0.8);
                 this.Size = clientSize;
 
                 // We store this whenever we change the window
@@ -361,7 +361,7 @@ namespace Obrotro.RDPViewer
             // session last minimized reopens in the state it was minimized from.
             this.BeginInvoke(((rdpViewerSettings.InternalWindowState == InternalWindowStates.Maximized ||
                                rdpViewerSettings.InternalWindowState == InternalWindowStates.MinimizedFromMaximized) ?
-                              (Delegate)new MethodInvoker(this.MaximiseWindow) : new MethodInvoker(this.RestoreWindow)));
+                              new MethodInvoker(this.MaximiseWindow) : new MethodInvoker(this.RestoreWindow)));
         }
 
         private void MaximiseWindow()

@@ -216,8 +216,7 @@ namespace Obrotro.RDPViewer
             }
             else
             {
-                object value = GetSetting(settingName);
-                return value;
+                return GetSetting(settingName);
             }
         }
 
