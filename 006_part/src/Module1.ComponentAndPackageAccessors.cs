@@ -2,23 +2,23 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe uint njv(CComponent* h)
+    internal static unsafe uint GetDebugInstallResult(CComponent* h)
     {
         uint n = (uint)(*(int*)((nint)h + 172));
         return n;
     }
 
-    internal static unsafe void njw(CComponent* h, int selected)
+    internal static unsafe void SetSelected(CComponent* h, int selected)
     {
         *(int*)((nint)h + 164) = selected;
     }
 
-    internal static unsafe void njx(CComponent* h, uint debugInstallResult)
+    internal static unsafe void SetDebugInstallResult(CComponent* h, uint debugInstallResult)
     {
         *(int*)((nint)h + 172) = (int)debugInstallResult;
     }
 
-    internal static unsafe void njz(CComponent* h, CComponent.Type A_0)
+    internal static unsafe void SetComponentType(CComponent* h, CComponent.Type A_0)
     {
         *(int*)((nint)h + 180) = (int)A_0;
     }
@@ -33,7 +33,7 @@ internal partial class Module1
         *(int*)((nint)h + 68) = A_0;
     }
 
-    internal static unsafe int nkw(CComponent* h)
+    internal static unsafe int IsInstallSucceeded(CComponent* h)
     {
         int n;
         if (*(int*)((nint)h + 176) != 0)
@@ -52,7 +52,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe int nkx(CComponent* h)
+    internal static unsafe int IsRebootRequired(CComponent* h)
     {
         int p;
         if (*(int*)((nint)h + 168) == 3010)
@@ -68,18 +68,18 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe int nky(CComponent* h)
+    internal static unsafe int GetInstallSkipped(CComponent* h)
     {
         int n = *(int*)((nint)h + 176);
         return n;
     }
 
-    internal static unsafe void nkz(CComponent* h, int installSkipped)
+    internal static unsafe void SetInstallSkipped(CComponent* h, int installSkipped)
     {
         *(int*)((nint)h + 176) = installSkipped;
     }
 
-    internal static unsafe CComponent.Type nla(CComponent* h)
+    internal static unsafe CComponent.Type GetComponentType(CComponent* h)
     {
         CComponent.Type n = (CComponent.Type)(*(int*)((nint)h + 180));
         return n;
