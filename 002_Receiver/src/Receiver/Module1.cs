@@ -24,13 +24,13 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0);
 
-    internal static unsafe void eoh(std.qk* self, std.qm* _Al, std.qj* _Rootnode)
+    internal static unsafe void EraseTreeQk(std.qk* self, std.qm* _Al, std.qj* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                eoh(self, _Al, *(std.qj**)((nint)_Rootnode + 8));
+                EraseTreeQk(self, _Al, *(std.qj**)((nint)_Rootnode + 8));
                 std.qj* node = _Rootnode;
                 _Rootnode = *(std.qj**)_Rootnode;
                 eok(_Al, node);
@@ -39,7 +39,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Logon.LogonManager* epa()
+    internal static unsafe Logon.LogonManager* GetLogonManager()
     {
         if (baq == null)
         {
@@ -68,7 +68,7 @@ internal partial class Module1
         _atexit_m((delegate*<void>)(&eqa));
     }
 
-    internal static unsafe ATL.CNilStringData* eqd(ATL.CNilStringData* data)
+    internal static unsafe ATL.CNilStringData* InitNilStringData(ATL.CNilStringData* data)
     {
         *(int*)data = 0;
         *(int*)((nint)data + 12) = 2;
@@ -111,7 +111,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe _NLA_ITEM** erd(std.rn* self, uint _Count)
+    internal static unsafe _NLA_ITEM** AllocateNlaItems(std.rn* self, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -134,13 +134,13 @@ internal partial class Module1
         return (_NLA_ITEM**)memory;
     }
 
-    internal static unsafe void ere(std.ri* self, std.rj* _Al, std.rp* _Rootnode)
+    internal static unsafe void EraseTreeRi(std.ri* self, std.rj* _Al, std.rp* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                ere(self, _Al, *(std.rp**)((nint)_Rootnode + 8));
+                EraseTreeRi(self, _Al, *(std.rp**)((nint)_Rootnode + 8));
                 std.rp* node = _Rootnode;
                 _Rootnode = *(std.rp**)_Rootnode;
                 erg(_Al, node);
@@ -149,13 +149,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void erf(std.rk* self, std.rl* _Al, std.rq* _Rootnode)
+    internal static unsafe void EraseTreeRk(std.rk* self, std.rl* _Al, std.rq* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                erf(self, _Al, *(std.rq**)((nint)_Rootnode + 8));
+                EraseTreeRk(self, _Al, *(std.rq**)((nint)_Rootnode + 8));
                 std.rq* node = _Rootnode;
                 _Rootnode = *(std.rq**)_Rootnode;
                 delete((void*)node, 24u);
@@ -164,14 +164,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe _NLA_ITEM** erh(_NLA_ITEM** _First, _NLA_ITEM** _Last, _NLA_ITEM** _Dest)
+    internal static unsafe _NLA_ITEM** MoveNlaItems(_NLA_ITEM** _First, _NLA_ITEM** _Last, _NLA_ITEM** _Dest)
     {
         uint byteCount = (uint)((nint)_Last - (nint)_First);
         memmove((void*)_Dest, (void*)_First, byteCount);
         return (_NLA_ITEM**)((nint)_Dest + (int)byteCount);
     }
 
-    internal static unsafe void eut(std.sc* self)
+    internal static unsafe void DestroyTreeSc(std.sc* self)
     {
         evn((std.sh*)self, (std.si*)self);
     }
@@ -196,7 +196,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe uint evl(std.ay* self, char* _Ptr, uint _Off)
+    internal static unsafe uint FindWideString(std.ay* self, char* _Ptr, uint _Off)
     {
         char* end = _Ptr;
         if ((*(short*)_Ptr) != 0)
@@ -214,10 +214,10 @@ internal partial class Module1
         {
             buffer = *(char**)self;
         }
-        return evo(buffer, (uint)(*(int*)((nint)self + 16)), _Off, _Ptr, needleLength);
+        return FindWideChars(buffer, (uint)(*(int*)((nint)self + 16)), _Off, _Ptr, needleLength);
     }
 
-    internal static unsafe uint evo(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
+    internal static unsafe uint FindWideChars(char* _Haystack, uint _Hay_size, uint _Start_at, char* _Needle, uint _Needle_size)
     {
         if (_Needle_size <= _Hay_size)
         {
@@ -263,13 +263,13 @@ internal partial class Module1
         return uint.MaxValue;
     }
 
-    internal static unsafe void evp(std.sh* self, std.si* _Al, std.sg* _Rootnode)
+    internal static unsafe void EraseTreeSh(std.sh* self, std.si* _Al, std.sg* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                evp(self, _Al, *(std.sg**)((nint)_Rootnode + 8));
+                EraseTreeSh(self, _Al, *(std.sg**)((nint)_Rootnode + 8));
                 std.sg* node = _Rootnode;
                 _Rootnode = *(std.sg**)_Rootnode;
                 evq(_Al, node);
@@ -289,15 +289,15 @@ internal partial class Module1
         ewt(self, _First, _Last, tag);
     }
 
-    internal static unsafe void ewx(std.ik* self, uint _Newcapacity)
+    internal static unsafe void BuySoVector(std.ik* self, uint _Newcapacity)
     {
-        Obrotro.so* storage = ewz((std.sn*)self, _Newcapacity);
+        Obrotro.so* storage = AllocateSo((std.sn*)self, _Newcapacity);
         *(Obrotro.so**)self = storage;
         *(Obrotro.so**)((nint)self + 4) = storage;
         *(Obrotro.so**)((nint)self + 8) = (Obrotro.so*)((nint)storage + (int)_Newcapacity * 8);
     }
 
-    internal static unsafe uint ewy(std.ik* self, uint _Newsize)
+    internal static unsafe uint GrowCapacitySo(std.ik* self, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) >> 3);
         uint half = capacity >> 1;
@@ -318,7 +318,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe Obrotro.so* ewz(std.sn* self, uint _Count)
+    internal static unsafe Obrotro.so* AllocateSo(std.sn* self, uint _Count)
     {
         if (_Count > 536870911u)
         {
@@ -341,7 +341,7 @@ internal partial class Module1
         return (Obrotro.so*)memory;
     }
 
-    internal static unsafe void exb(std.sp* self)
+    internal static unsafe void DestroySoElements(std.sp* self)
     {
         Obrotro.so* record;
         Obrotro.so* last = *(Obrotro.so**)((nint)self + 4);
@@ -357,7 +357,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void exo(std.ki* self)
+    internal static unsafe void DestroyTreeKi(std.ki* self)
     {
         dyb((std.kw*)self, (std.kx*)self);
     }
@@ -676,13 +676,13 @@ internal partial class Module1
         fab((CSDKInterface*)v9Handler);
     }
 
-    internal static unsafe std.st* fac(std.st* self, std.lb* _Pnode, std.kw* _Plist)
+    internal static unsafe std.st* InitTreeIteratorSt(std.st* self, std.lb* _Pnode, std.kw* _Plist)
     {
         *(std.lb**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe void fah(std.sq* _First, std.sq* _Last, std.su* _Al)
+    internal static unsafe void DestroySqRange(std.sq* _First, std.sq* _Last, std.su* _Al)
     {
     }
 
@@ -691,7 +691,7 @@ internal partial class Module1
         dyn((std.le*)self);
     }
 
-    internal static unsafe uint fas(std.sr* self, uint _Newsize)
+    internal static unsafe uint GrowCapacitySq(std.sr* self, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) >> 3);
         uint half = capacity >> 1;
@@ -712,7 +712,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.sq* fat(std.su* self, uint _Count)
+    internal static unsafe std.sq* AllocateSq(std.su* self, uint _Count)
     {
         if (_Count > 536870911u)
         {
@@ -735,7 +735,7 @@ internal partial class Module1
         return (std.sq*)memory;
     }
 
-    internal static unsafe std.sq* fau(std.sq* _First, std.sq* _Last, std.sq* _Dest, std.su* _Al)
+    internal static unsafe std.sq* MoveSq(std.sq* _First, std.sq* _Last, std.sq* _Dest, std.su* _Al)
     {
         int byteCount = (int)((nint)_Last - (nint)_First);
         memmove((void*)_Dest, (void*)_First, (uint)byteCount);
@@ -767,7 +767,7 @@ internal partial class Module1
 
     internal static unsafe void fea(std.tb* self)
     {
-        *(std.tc**)self = fef((std.te*)self);
+        *(std.tc**)self = BuyHeadNodeTc((std.te*)self);
     }
 
     internal static unsafe std.tg* fee(std.tg* self, std._One_then_variadic_args_t _Tag, std.gb* _Val1, std._Zero_then_variadic_args_t* p)
@@ -778,9 +778,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.tc* fef(std.te* _Al)
+    internal static unsafe std.tc* BuyHeadNodeTc(std.te* _Al)
     {
-        std.tc* head = fej(_Al, 1u);
+        std.tc* head = AllocateNodesTc(_Al, 1u);
         *(std.tc**)head = head;
         *(std.tc**)((nint)head + 4) = head;
         *(std.tc**)((nint)head + 8) = head;
@@ -789,7 +789,7 @@ internal partial class Module1
         return head;
     }
 
-    internal static unsafe std.tc* fej(std.te* self, uint _Count)
+    internal static unsafe std.tc* AllocateNodesTc(std.te* self, uint _Count)
     {
         if (_Count > 97612893u)
         {
@@ -812,12 +812,12 @@ internal partial class Module1
         return (std.tc*)memory;
     }
 
-    internal static unsafe void fek(std.tj* self)
+    internal static unsafe void DestroyHolderTj(std.tj* self)
     {
-        fel((std.ti*)self);
+        ReleaseNode44Ti((std.ti*)self);
     }
 
-    internal static unsafe void fel(std.ti* self)
+    internal static unsafe void ReleaseNode44Ti(std.ti* self)
     {
         void* buffer = *(void**)((nint)self + 4);
         if (buffer != null)
@@ -826,13 +826,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fer(std.td* self, std.te* _Al, std.tc* _Rootnode)
+    internal static unsafe void EraseTreeTd(std.td* self, std.te* _Al, std.tc* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fer(self, _Al, *(std.tc**)((nint)_Rootnode + 8));
+                EraseTreeTd(self, _Al, *(std.tc**)((nint)_Rootnode + 8));
                 std.tc* node = _Rootnode;
                 _Rootnode = *(std.tc**)_Rootnode;
                 fes(_Al, node);
@@ -865,15 +865,15 @@ internal partial class Module1
         fht((std.uc*)self, (std.uf*)self);
     }
 
-    internal static unsafe std.tu* fgn(std.tu* self)
+    internal static unsafe std.tu* InitTreeTu(std.tu* self)
     {
         *(void**)self = null;
         *(void**)((nint)self + 4) = null;
-        *(std.ud**)self = fig((std.ug*)self);
+        *(std.ud**)self = BuyHeadNodeUd((std.ug*)self);
         return self;
     }
 
-    internal static unsafe void fgp(std.em* self, std.ay* value)
+    internal static unsafe void AppendString(std.em* self, std.ay* value)
     {
         uint last = (uint)(*(int*)((nint)self + 4));
         if ((int)last != *(int*)((nint)self + 8))
@@ -886,7 +886,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.uf* fgq(std.tx* self)
+    internal static unsafe std.uf* GetAllocatorTx(std.tx* self)
     {
         return (std.uf*)self;
     }
@@ -895,46 +895,46 @@ internal partial class Module1
     {
         *(void**)self = null;
         *(void**)((nint)self + 4) = null;
-        *(std.ub**)self = fif((std.uf*)self);
-        fgz(self, _Right);
+        *(std.ub**)self = BuyHeadNodeUb((std.uf*)self);
+        SwapTreeTx(self, _Right);
         return self;
     }
 
-    internal static unsafe std.tr* fgs(std.tr* self, std.ud* _Pnode, std.ue* _Plist)
+    internal static unsafe std.tr* InitTreeIteratorTr(std.tr* self, std.ud* _Pnode, std.ue* _Plist)
     {
         *(std.ud**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.ug* fgt(std.ua* self)
+    internal static unsafe std.ug* GetAllocatorUa(std.ua* self)
     {
         return (std.ug*)self;
     }
 
-    internal static unsafe std.ua* fgv(std.ua* self, std.ua* _Right)
+    internal static unsafe std.ua* AssignTreeUa(std.ua* self, std.ua* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
-            fhb(self);
+            ClearTreeUa(self);
             fid(self, _Right);
         }
         return self;
     }
 
-    internal static unsafe std.ua* fgw(std.ua* self, std.gb* _Parg)
+    internal static unsafe std.ua* InitTreeUa(std.ua* self, std.gb* _Parg)
     {
         *(void**)self = null;
         *(void**)((nint)self + 4) = null;
-        *(std.ud**)self = fig((std.ug*)self);
+        *(std.ud**)self = BuyHeadNodeUd((std.ug*)self);
         return self;
     }
 
     internal static unsafe void fgy(std.tx* self)
     {
-        *(std.ub**)self = fif((std.uf*)self);
+        *(std.ub**)self = BuyHeadNodeUb((std.uf*)self);
     }
 
-    internal static unsafe void fgz(std.tx* self, std.tx* _Right)
+    internal static unsafe void SwapTreeTx(std.tx* self, std.tx* _Right)
     {
         std.ub* head = *(std.ub**)self;
         *(std.ub**)self = *(std.ub**)_Right;
@@ -944,7 +944,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = (int)size;
     }
 
-    internal static unsafe void fhb(std.ua* self)
+    internal static unsafe void ClearTreeUa(std.ua* self)
     {
         std.ud* head = *(std.ud**)self;
         std.ud* node = *(std.ud**)((nint)head + 4);
@@ -952,10 +952,10 @@ internal partial class Module1
         {
             do
             {
-                fih((std.ue*)self, (std.ug*)self, *(std.ud**)((nint)node + 8));
+                EraseTreeUe((std.ue*)self, (std.ug*)self, *(std.ud**)((nint)node + 8));
                 std.ud* erased = node;
                 node = *(std.ud**)node;
-                fik((std.ug*)self, erased);
+                FreeNodeUd((std.ug*)self, erased);
             }
             while ((*(sbyte*)((nint)node + 13)) == 0);
         }
@@ -965,7 +965,7 @@ internal partial class Module1
         *(int*)((nint)self + 4) = 0;
     }
 
-    internal static unsafe void fhe(std.ix* self)
+    internal static unsafe void ClearTreeIx(std.ix* self)
     {
         std.iz* head = *(std.iz**)self;
         std.iz* node = *(std.iz**)((nint)head + 4);
@@ -986,7 +986,7 @@ internal partial class Module1
         *(int*)((nint)self + 4) = 0;
     }
 
-    internal static unsafe std.ay* fhy(std.em* self, std.ay* value)
+    internal static unsafe std.ay* PushBackString(std.em* self, std.ay* value)
     {
         uint last = (uint)(*(int*)((nint)self + 4));
         if ((int)last != *(int*)((nint)self + 8))
@@ -1004,9 +1004,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ub* fif(std.uf* _Al)
+    internal static unsafe std.ub* BuyHeadNodeUb(std.uf* _Al)
     {
-        std.ub* head = fir(_Al, 1u);
+        std.ub* head = AllocateNodesUb(_Al, 1u);
         *(std.ub**)head = head;
         *(std.ub**)((nint)head + 4) = head;
         *(std.ub**)((nint)head + 8) = head;
@@ -1015,9 +1015,9 @@ internal partial class Module1
         return head;
     }
 
-    internal static unsafe std.ud* fig(std.ug* _Al)
+    internal static unsafe std.ud* BuyHeadNodeUd(std.ug* _Al)
     {
-        std.ud* head = fit(_Al, 1u);
+        std.ud* head = AllocateNodesUd(_Al, 1u);
         *(std.ud**)head = head;
         *(std.ud**)((nint)head + 4) = head;
         *(std.ud**)((nint)head + 8) = head;
@@ -1026,28 +1026,28 @@ internal partial class Module1
         return head;
     }
 
-    internal static unsafe void fih(std.ue* self, std.ug* _Al, std.ud* _Rootnode)
+    internal static unsafe void EraseTreeUe(std.ue* self, std.ug* _Al, std.ud* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fih(self, _Al, *(std.ud**)((nint)_Rootnode + 8));
+                EraseTreeUe(self, _Al, *(std.ud**)((nint)_Rootnode + 8));
                 std.ud* node = _Rootnode;
                 _Rootnode = *(std.ud**)_Rootnode;
-                fik(_Al, node);
+                FreeNodeUd(_Al, node);
             }
             while ((*(sbyte*)((nint)_Rootnode + 13)) == 0);
         }
     }
 
-    internal static unsafe void fii(std.uc* self, std.uf* _Al, std.ub* _Rootnode)
+    internal static unsafe void EraseTreeUc(std.uc* self, std.uf* _Al, std.ub* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fii(self, _Al, *(std.ub**)((nint)_Rootnode + 8));
+                EraseTreeUc(self, _Al, *(std.ub**)((nint)_Rootnode + 8));
                 std.ub* node = _Rootnode;
                 _Rootnode = *(std.ub**)_Rootnode;
                 fij(_Al, node);
@@ -1056,7 +1056,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fik(std.ug* _Al, std.ud* _Ptr)
+    internal static unsafe void FreeNodeUd(std.ug* _Al, std.ud* _Ptr)
     {
         fji((std.tz*)((nint)_Ptr + 16), 0u);
         delete((void*)_Ptr, 48u);
@@ -1080,7 +1080,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ub* fir(std.uf* self, uint _Count)
+    internal static unsafe std.ub* AllocateNodesUb(std.uf* self, uint _Count)
     {
         if (_Count > 107374182u)
         {
@@ -1103,7 +1103,7 @@ internal partial class Module1
         return (std.ub*)memory;
     }
 
-    internal static unsafe std.ud* fit(std.ug* self, uint _Count)
+    internal static unsafe std.ud* AllocateNodesUd(std.ug* self, uint _Count)
     {
         if (_Count > 89478485u)
         {
@@ -1126,12 +1126,12 @@ internal partial class Module1
         return (std.ud*)memory;
     }
 
-    internal static unsafe void fiv(std.uo* self)
+    internal static unsafe void DestroyHolderUo(std.uo* self)
     {
-        fiw((std.um*)self);
+        ReleaseNode48Um((std.um*)self);
     }
 
-    internal static unsafe void fiw(std.um* self)
+    internal static unsafe void ReleaseNode48Um(std.um* self)
     {
         void* buffer = *(void**)((nint)self + 4);
         if (buffer != null)
@@ -1140,7 +1140,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fiy(std.ix* self, std.ix* _Right)
+    internal static unsafe void SwapTreeIx(std.ix* self, std.ix* _Right)
     {
         std.iz* head = *(std.iz**)self;
         *(std.iz**)self = *(std.iz**)_Right;
@@ -1150,12 +1150,12 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = (int)size;
     }
 
-    internal static unsafe void fjl(std.us* self)
+    internal static unsafe void DestroyHolderUs(std.us* self)
     {
-        fjm((std.ur*)self);
+        ReleaseNode40Ur((std.ur*)self);
     }
 
-    internal static unsafe void fjm(std.ur* self)
+    internal static unsafe void ReleaseNode40Ur(std.ur* self)
     {
         void* buffer = *(void**)((nint)self + 4);
         if (buffer != null)
@@ -1164,28 +1164,28 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fjr(std.ue* self, std.ug* _Al, std.ud* _Rootnode)
+    internal static unsafe void EraseSubtreeUe(std.ue* self, std.ug* _Al, std.ud* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fjr(self, _Al, *(std.ud**)((nint)_Rootnode + 8));
+                EraseSubtreeUe(self, _Al, *(std.ud**)((nint)_Rootnode + 8));
                 std.ud* node = _Rootnode;
                 _Rootnode = *(std.ud**)_Rootnode;
-                fik(_Al, node);
+                FreeNodeUd(_Al, node);
             }
             while ((*(sbyte*)((nint)_Rootnode + 13)) == 0);
         }
     }
 
-    internal static unsafe void fjv(std.uc* self, std.uf* _Al, std.ub* _Rootnode)
+    internal static unsafe void EraseSubtreeUc(std.uc* self, std.uf* _Al, std.ub* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fjv(self, _Al, *(std.ub**)((nint)_Rootnode + 8));
+                EraseSubtreeUc(self, _Al, *(std.ub**)((nint)_Rootnode + 8));
                 std.ub* node = _Rootnode;
                 _Rootnode = *(std.ub**)_Rootnode;
                 fij(_Al, node);
@@ -1194,13 +1194,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fjx(std.ja* self, std.jc* _Al, std.iz* _Rootnode)
+    internal static unsafe void EraseTreeJa(std.ja* self, std.jc* _Al, std.iz* _Rootnode)
     {
         if ((*(sbyte*)((nint)_Rootnode + 13)) == 0)
         {
             do
             {
-                fjx(self, _Al, *(std.iz**)((nint)_Rootnode + 8));
+                EraseTreeJa(self, _Al, *(std.iz**)((nint)_Rootnode + 8));
                 std.iz* node = _Rootnode;
                 _Rootnode = *(std.iz**)_Rootnode;
                 dvy(_Al, node);
@@ -1233,7 +1233,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void fpl(std.ee* self)
+    internal static unsafe void DestroyEe(std.ee* self)
     {
         std.ee* member = (std.ee*)((nint)self + 80);
         frv(member);
