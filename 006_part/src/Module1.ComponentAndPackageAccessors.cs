@@ -92,7 +92,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nll(GalretiaHLib.po* h, int @null)
+    internal static unsafe bool IsPackagePointerNull(GalretiaHLib.po* h, int @null)
     {
         int p;
         if (*(int*)h == 0/*NULL*/)
@@ -108,7 +108,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe GalretiaInstallHelpers.CPackage* nlm(GalretiaHLib.po* h)
+    internal static unsafe GalretiaInstallHelpers.CPackage* GetPackage(GalretiaHLib.po* h)
     {
         GalretiaInstallHelpers.CPackage* n = nly(h);
         return n;
@@ -127,12 +127,12 @@ internal partial class Module1
 
     internal static unsafe void nlo(std.pp* h)
     {
-        nlz(h);
+        TidyPrVector(h);
     }
 
     internal static unsafe void nlq(std.pq* h)
     {
-        nma(h);
+        TidyPsVector(h);
     }
 
     internal static unsafe void nls(GalretiaHLib.pr* h)
@@ -146,7 +146,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool mle(ATL.li* str1, char* psz2)
+    internal static unsafe bool AtlStringEqualsCStr(ATL.li* str1, char* psz2)
     {
         int n;
         if (sxx(str1, psz2) == 0)
@@ -162,9 +162,9 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe void nlz(std.pp* h)
+    internal static unsafe void TidyPrVector(std.pp* h)
     {
-        std.st* al = nme(h);
+        std.st* al = GetPrAllocator(h);
 
         std.vp* pVect = (std.vp*)h;
         GalretiaHLib.pr** begin = (GalretiaHLib.pr**)pVect;
@@ -175,8 +175,8 @@ internal partial class Module1
 
         if (*(int*)begin != 0/*NULL*/)
         {
-            nmn(*begin, *end, al);
-            nmf(al, *begin, (uint)(*(int*)cap - *(int*)begin >> 2));
+            DestroyPrRange(*begin, *end, al);
+            DeallocatePr(al, *begin, (uint)(*(int*)cap - *(int*)begin >> 2));
 
             *begin = null;
             *end = null;
@@ -184,9 +184,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void nma(std.pq* h)
+    internal static unsafe void TidyPsVector(std.pq* h)
     {
-        std.su* al = nmg(h);
+        std.su* al = GetPsAllocator(h);
 
         std.vq* pVect = (std.vq*)h;
         GalretiaHLib.ps** begin = (GalretiaHLib.ps**)pVect;
@@ -197,8 +197,8 @@ internal partial class Module1
 
         if (*(int*)begin != 0/*NULL*/)
         {
-            nmo(*begin, *end, al);
-            nmh(al, *begin, (uint)(*(int*)cap - *(int*)begin >> 2));
+            DestroyPsRange(*begin, *end, al);
+            DeallocatePs(al, *begin, (uint)(*(int*)cap - *(int*)begin >> 2));
 
             *begin = null;
             *end = null;
@@ -206,30 +206,30 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe GalretiaInstallHelpers.CPackage* nmd(GalretiaHLib.po.CData* h)
+    internal static unsafe GalretiaInstallHelpers.CPackage* GetDataPackage(GalretiaHLib.po.CData* h)
     {
         GalretiaInstallHelpers.CPackage* n = (GalretiaInstallHelpers.CPackage*)*(int*)((nint)h + 4);
         return n;
     }
 
-    internal static unsafe std.st* nme(std.pp* h)
+    internal static unsafe std.st* GetPrAllocator(std.pp* h)
     {
         std.st* n = nmi((std.ta*)h);
         return n;
     }
 
-    internal static unsafe void nmf(std.st* h, GalretiaHLib.pr* _Ptr, uint _Count)
+    internal static unsafe void DeallocatePr(std.st* h, GalretiaHLib.pr* _Ptr, uint _Count)
     {
         mag((void*)_Ptr, _Count * 4u);
     }
 
-    internal static unsafe std.su* nmg(std.pq* h)
+    internal static unsafe std.su* GetPsAllocator(std.pq* h)
     {
         std.su* n = nmj((std.tb*)h);
         return n;
     }
 
-    internal static unsafe void nmh(std.su* h, GalretiaHLib.ps* _Ptr, uint _Count)
+    internal static unsafe void DeallocatePs(std.su* h, GalretiaHLib.ps* _Ptr, uint _Count)
     {
         mag((void*)_Ptr, _Count * 4u);
     }
@@ -246,45 +246,45 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.thread* nmk(std.thread* h, a.aia* _Fx, CComponent** n, char** p, char** r, char** s, int* t)
+    internal static unsafe std.thread* ConstructComponentThread(std.thread* h, a.aia* _Fx, CComponent** n, char** p, char** r, char** s, int* t)
     {
-        nmy(h, nmv(_Fx), nmw(n), nmt(p), nmt(r), nmt(s), nmx(t));
+        nmy(h, ForwardThreadFunction(_Fx), ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
         return h;
     }
 
     internal static unsafe std.ta* nml(std.ta* h, std._Zero_then_variadic_args_t A_0)
     {
         nmq((std.st*)h);
-        nmp((std.vp*)h);
+        ClearPrVectorData((std.vp*)h);
         return h;
     }
 
     internal static unsafe std.tb* nmm(std.tb* h, std._Zero_then_variadic_args_t A_0)
     {
         nms((std.su*)h);
-        nmr((std.vq*)h);
+        ClearPsVectorData((std.vq*)h);
         return h;
     }
 
-    internal static unsafe void nmn(GalretiaHLib.pr* _First, GalretiaHLib.pr* _Last, std.st* _Al)
+    internal static unsafe void DestroyPrRange(GalretiaHLib.pr* _First, GalretiaHLib.pr* _Last, std.st* _Al)
     {
         while (_First != _Last)
         {
-            nna(_Al, nmz(_First));
+            DestroyPr(_Al, UnfancyPr(_First));
             _First = (GalretiaHLib.pr*)((nint)_First + 4);
         }
     }
 
-    internal static unsafe void nmo(GalretiaHLib.ps* _First, GalretiaHLib.ps* _Last, std.su* _Al)
+    internal static unsafe void DestroyPsRange(GalretiaHLib.ps* _First, GalretiaHLib.ps* _Last, std.su* _Al)
     {
         while (_First != _Last)
         {
-            nnc(_Al, nnb(_First));
+            DestroyPs(_Al, UnfancyPs(_First));
             _First = (GalretiaHLib.ps*)((nint)_First + 4);
         }
     }
 
-    internal static unsafe std.vp* nmp(std.vp* h)
+    internal static unsafe std.vp* ClearPrVectorData(std.vp* h)
     {
         *(int*)h = 0/*NULL*/;
         *(int*)((nint)h + 4) = 0/*NULL*/;
@@ -298,7 +298,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.vq* nmr(std.vq* h)
+    internal static unsafe std.vq* ClearPsVectorData(std.vq* h)
     {
         *(int*)h = 0/*NULL*/;
         *(int*)((nint)h + 4) = 0/*NULL*/;
@@ -312,7 +312,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe char** nmt(char** _Arg)
+    internal static unsafe char** ForwardThreadStringArg(char** _Arg)
     {
         char** h = _Arg;
         return h;
@@ -324,47 +324,47 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe a.aia* nmv(a.aia* _Arg)
+    internal static unsafe a.aia* ForwardThreadFunction(a.aia* _Arg)
     {
         a.aia* h = _Arg;
         return h;
     }
 
-    internal static unsafe CComponent** nmw(CComponent** _Arg)
+    internal static unsafe CComponent** ForwardComponentPointer(CComponent** _Arg)
     {
         CComponent** h = _Arg;
         return h;
     }
 
-    internal static unsafe int* nmx(int* _Arg)
+    internal static unsafe int* ForwardThreadIntArg(int* _Arg)
     {
         int* h = _Arg;
         return h;
     }
 
-    internal static unsafe GalretiaHLib.pr* nmz(GalretiaHLib.pr* _Ptr)
+    internal static unsafe GalretiaHLib.pr* UnfancyPr(GalretiaHLib.pr* _Ptr)
     {
         GalretiaHLib.pr* h = _Ptr;
         return h;
     }
 
-    internal static unsafe void nna(std.st* __unnamed000, GalretiaHLib.pr* _Ptr)
+    internal static unsafe void DestroyPr(std.st* __unnamed000, GalretiaHLib.pr* _Ptr)
     {
-        nnd(_Ptr, 0u);
+        DeletePr(_Ptr, 0u);
     }
 
-    internal static unsafe GalretiaHLib.ps* nnb(GalretiaHLib.ps* _Ptr)
+    internal static unsafe GalretiaHLib.ps* UnfancyPs(GalretiaHLib.ps* _Ptr)
     {
         GalretiaHLib.ps* h = _Ptr;
         return h;
     }
 
-    internal static unsafe void nnc(std.su* __unnamed000, GalretiaHLib.ps* _Ptr)
+    internal static unsafe void DestroyPs(std.su* __unnamed000, GalretiaHLib.ps* _Ptr)
     {
-        nne(_Ptr, 0u);
+        DeletePs(_Ptr, 0u);
     }
 
-    internal static unsafe void* nnd(GalretiaHLib.pr* h, uint A_0)
+    internal static unsafe void* DeletePr(GalretiaHLib.pr* h, uint A_0)
     {
         nls(h);
         if ((A_0 & 1u) != 0u)
@@ -376,7 +376,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void* nne(GalretiaHLib.ps* h, uint A_0)
+    internal static unsafe void* DeletePs(GalretiaHLib.ps* h, uint A_0)
     {
         nlt(h);
         if ((A_0 & 1u) != 0u)
@@ -398,7 +398,7 @@ internal partial class Module1
     {
         if (*(int*)h != 0/*NULL*/)
         {
-            nnj(nni((std.aid*)h), (std.aic*)*(int*)h);
+            DeleteThreadTuple(nni((std.aid*)h), (std.aic*)*(int*)h);
         }
     }
 
@@ -408,12 +408,12 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void nnj(std.aie* h, std.aic* _Ptr)
+    internal static unsafe void DeleteThreadTuple(std.aie* h, std.aic* _Ptr)
     {
         delete((void*)_Ptr, 24u);
     }
 
-    internal static unsafe std.aic* nnn(std.aic** _Val, void** _New_val)
+    internal static unsafe std.aic* ExchangeThreadTuple(std.aic** _Val, void** _New_val)
     {
         std.aic* h;
         std.aic* n = (std.aic*)*(int*)_Val;
@@ -437,7 +437,7 @@ internal partial class Module1
     internal static unsafe std.aic* nnq(std.aic* h, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
     {
         std._Exact_args_t x;
-        nod(h, x, nmv(_This_arg), nmw(n), nmt(p), nmt(r), nmt(s), nmx(t));
+        nod(h, x, ForwardThreadFunction(_This_arg), ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
         return h;
     }
 
@@ -454,7 +454,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe a.aia* nnt(std.aic* _Tuple)
+    internal static unsafe a.aia* GetTupleFunction(std.aic* _Tuple)
     {
         a.aia* h = (a.aia*)((nint)_Tuple + 20);
         return h;
@@ -466,7 +466,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe CComponent** nnv(std.aic* _Tuple)
+    internal static unsafe CComponent** GetTupleComponent(std.aic* _Tuple)
     {
         CComponent** h = (CComponent**)((nint)_Tuple + 16);
         return h;
@@ -478,7 +478,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe char** nnx(std.aic* _Tuple)
+    internal static unsafe char** GetTupleFirstString(std.aic* _Tuple)
     {
         char** h = (char**)((nint)_Tuple + 12);
         return h;
@@ -490,19 +490,19 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe char** nnz(std.aic* _Tuple)
+    internal static unsafe char** GetTupleSecondString(std.aic* _Tuple)
     {
         char** h = (char**)((nint)_Tuple + 8);
         return h;
     }
 
-    internal static unsafe char** noa(std.aic* _Tuple)
+    internal static unsafe char** GetTupleThirdString(std.aic* _Tuple)
     {
         char** h = (char**)((nint)_Tuple + 4);
         return h;
     }
 
-    internal static unsafe int* nob(std.aic* _Tuple)
+    internal static unsafe int* GetTupleIntArg(std.aic* _Tuple)
     {
         int* h = (int*)_Tuple;
         return h;
@@ -511,8 +511,8 @@ internal partial class Module1
     internal static unsafe std.aic* nod(std.aic* h, std._Exact_args_t __unnamed000, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
     {
         std._Exact_args_t x;
-        nog((std.aif*)h, x, nmw(n), nmt(p), nmt(r), nmt(s), nmx(t));
-        noh((std.aig*)((nint)h + 20), nmv(_This_arg));
+        nog((std.aif*)h, x, ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
+        noh((std.aig*)((nint)h + 20), ForwardThreadFunction(_This_arg));
         return h;
     }
 
@@ -531,8 +531,8 @@ internal partial class Module1
     internal static unsafe std.aif* nog(std.aif* h, std._Exact_args_t __unnamed000, CComponent** _This_arg, char** n, char** p, char** r, int* s)
     {
         std._Exact_args_t t;
-        noj((std.aih*)h, t, nmt(n), nmt(p), nmt(r), nmx(s));
-        nok((std.aii*)((nint)h + 16), nmw(_This_arg));
+        noj((std.aih*)h, t, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadIntArg(s));
+        nok((std.aii*)((nint)h + 16), ForwardComponentPointer(_This_arg));
         return h;
     }
 
@@ -545,36 +545,36 @@ internal partial class Module1
     internal static unsafe std.aih* noj(std.aih* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, char** p, int* r)
     {
         std._Exact_args_t s;
-        nol((std.aij*)h, s, nmt(n), nmt(p), nmx(r));
-        nom((std.aik*)((nint)h + 12), nmt(_This_arg));
+        nol((std.aij*)h, s, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadIntArg(r));
+        nom((std.aik*)((nint)h + 12), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
     internal static unsafe std.aii* nok(std.aii* h, CComponent** _Arg)
     {
-        *(int*)h = *(int*)nmw(_Arg);
+        *(int*)h = *(int*)ForwardComponentPointer(_Arg);
         return h;
     }
 
     internal static unsafe std.aij* nol(std.aij* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, int* p)
     {
         std._Exact_args_t r;
-        non((std.ail*)h, r, nmt(n), nmx(p));
-        nom((std.aik*)((nint)h + 8), nmt(_This_arg));
+        non((std.ail*)h, r, ForwardThreadStringArg(n), ForwardThreadIntArg(p));
+        nom((std.aik*)((nint)h + 8), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
     internal static unsafe std.aik* nom(std.aik* h, char** _Arg)
     {
-        *(int*)h = *(int*)nmt(_Arg);
+        *(int*)h = *(int*)ForwardThreadStringArg(_Arg);
         return h;
     }
 
     internal static unsafe std.ail* non(std.ail* h, std._Exact_args_t __unnamed000, char** _This_arg, int* n)
     {
         std._Exact_args_t p;
-        noo((std.aim*)h, p, nmx(n));
-        nom((std.aik*)((nint)h + 4), nmt(_This_arg));
+        noo((std.aim*)h, p, ForwardThreadIntArg(n));
+        nom((std.aik*)((nint)h + 4), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
@@ -582,7 +582,7 @@ internal partial class Module1
     {
         std._Exact_args_t n;
         nop((std.oz*)h, n);
-        noq((std.ain*)h, nmx(_This_arg));
+        noq((std.ain*)h, ForwardThreadIntArg(_This_arg));
         return h;
     }
 
@@ -593,7 +593,7 @@ internal partial class Module1
 
     internal static unsafe std.ain* noq(std.ain* h, int* _Arg)
     {
-        *(int*)h = *nmx(_Arg);
+        *(int*)h = *ForwardThreadIntArg(_Arg);
         return h;
     }
 
@@ -615,7 +615,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nre(GalretiaHLib.CCompareHelpers.CStringLessNoCase* h, ATL.li* string1, ATL.li* string2)
+    internal static unsafe bool CompareLessNoCase(GalretiaHLib.CCompareHelpers.CStringLessNoCase* h, ATL.li* string1, ATL.li* string2)
     {
         int p;
         if (szb(string1, sye((ATL.ru*)string2)) < 0)
@@ -631,7 +631,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void nst(AppProtectionHelper* h)
+    internal static unsafe void DestroyAppProtectionHelper(AppProtectionHelper* h)
     {
         syj((ObrotroUtility.RegUtil*)((nint)h + 8));
     }
@@ -658,7 +658,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe AppProtectionHelper* miv(AppProtectionHelper* h, AppProtectionHelper* A_0)
+    internal static unsafe AppProtectionHelper* AssignAppProtectionHelper(AppProtectionHelper* h, AppProtectionHelper* A_0)
     {
         *(int*)h = *(int*)A_0;
         *(int*)((nint)h + 4) = *(int*)((nint)A_0 + 4);
@@ -675,12 +675,12 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void ntv(CComponentManager* h, int bIsRTMEPachaged)
+    internal static unsafe void SetIsRTMEPackaged(CComponentManager* h, int bIsRTMEPachaged)
     {
         *(int*)((nint)h + 4) = bIsRTMEPachaged;
     }
 
-    internal static unsafe int ntz(CComponentManager* h)
+    internal static unsafe int RunsOnWindows10OrGreater(CComponentManager* h)
     {
         int p;
         if (IsWindows10OrGreater())
@@ -697,10 +697,10 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nua(std.akn* h, std.akn* _Right)
+    internal static unsafe bool MkIteratorsDiffer(std.akn* h, std.akn* _Right)
     {
         int p;
-        if (!nwd(h, _Right))
+        if (!MkIteratorsEqual(h, _Right))
         {
             p = 1;
         }
@@ -713,45 +713,45 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe GalretiaHLib.mk* nuc(std.akn* h)
+    internal static unsafe GalretiaHLib.mk* DereferenceMkIterator(std.akn* h)
     {
         GalretiaHLib.mk* n = (GalretiaHLib.mk*)*(int*)h;
         return n;
     }
 
-    internal static unsafe std.akn* nuf(std.ml* h, std.akn* n)
+    internal static unsafe std.akn* GetMkVectorEnd(std.ml* h, std.akn* n)
     {
         std.alr* p = (std.alr*)h;
-        nwe(n, (GalretiaHLib.mk*)*(int*)((nint)p + 4), (std._Container_base0*)nyj(p));
+        InitMkIterator(n, (GalretiaHLib.mk*)*(int*)((nint)p + 4), (std._Container_base0*)nyj(p));
         std.akn* r = n;
         return r;
     }
 
-    internal static unsafe std.akp* nuf(std.ml* h, std.akp* n)
+    internal static unsafe std.akp* GetMkVectorEnd(std.ml* h, std.akp* n)
     {
         std.alr* p = (std.alr*)h;
-        nvt(n, (GalretiaHLib.mk*)*(int*)((nint)p + 4), (std._Container_base0*)nyk(p));
+        InitMkConstIterator(n, (GalretiaHLib.mk*)*(int*)((nint)p + 4), (std._Container_base0*)nyk(p));
         std.akp* r = n;
         return r;
     }
 
-    internal static unsafe std.akn* nug(std.ml* h, std.akn* n)
+    internal static unsafe std.akn* GetMkVectorBegin(std.ml* h, std.akn* n)
     {
         std.alr* p = (std.alr*)h;
-        nwe(n, (GalretiaHLib.mk*)*(int*)p, (std._Container_base0*)nyj(p));
+        InitMkIterator(n, (GalretiaHLib.mk*)*(int*)p, (std._Container_base0*)nyj(p));
         std.akn* r = n;
         return r;
     }
 
-    internal static unsafe std.akp* nug(std.ml* h, std.akp* n)
+    internal static unsafe std.akp* GetMkVectorBegin(std.ml* h, std.akp* n)
     {
         std.alr* p = (std.alr*)h;
-        nvt(n, (GalretiaHLib.mk*)*(int*)p, (std._Container_base0*)nyk(p));
+        InitMkConstIterator(n, (GalretiaHLib.mk*)*(int*)p, (std._Container_base0*)nyk(p));
         std.akp* r = n;
         return r;
     }
 
-    internal static unsafe void nuh(std.ml* h)
+    internal static unsafe void ClearMkVector(std.ml* h)
     {
         std.alr* p = (std.alr*)h;
         GalretiaHLib.mk** first = (GalretiaHLib.mk**)p;
@@ -760,15 +760,15 @@ internal partial class Module1
         if (*(int*)first != *(int*)last)
         {
             lwi((std._Container_base0*)p);
-            nyl(*first, *last, nwg(h));
+            nyl(*first, *last, GetMkAllocator(h));
 
             *(int*)last = *(int*)first;
         }
     }
 
-    internal static unsafe void nui(std.ml* h, uint _Newcapacity)
+    internal static unsafe void ReserveMkVector(std.ml* h, uint _Newcapacity)
     {
-        if (_Newcapacity > nwj(h))
+        if (_Newcapacity > GetMkVectorCapacity(h))
         {
             if (_Newcapacity > nwk(h))
             {
@@ -779,19 +779,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void nuj(std.ml* h, GalretiaHLib.mk* _Val)
+    internal static unsafe void PushBackMk(std.ml* h, GalretiaHLib.mk* _Val)
     {
-        nuk(h, _Val);
+        EmplaceBackMk(h, _Val);
     }
 
-    internal static unsafe void nuk(std.ml* h, GalretiaHLib.mk* n)
+    internal static unsafe void EmplaceBackMk(std.ml* h, GalretiaHLib.mk* n)
     {
         GalretiaHLib.mk* p = nyn(h, nym(n));
     }
 
-    internal static unsafe void nul(std.ml* h)
+    internal static unsafe void DestroyMkVector(std.ml* h)
     {
-        nwi(h);
+        TidyMkVector(h);
     }
 
     internal static unsafe void nuo(std.akq* h)
@@ -874,7 +874,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe CComponentManager* nuz(GalretiaHLib.aki* h)
+    internal static unsafe CComponentManager* GetComponentManager(GalretiaHLib.aki* h)
     {
         CComponentManager* n = nwv(h);
         return n;
@@ -900,7 +900,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe WelmeNex.InstallerInitilizationData nvc(pl* h)
+    internal static unsafe WelmeNex.InstallerInitilizationData GetInstallerInitializationData(pl* h)
     {
         WelmeNex.InstallerInitilizationData n;
         var handle = new System.IntPtr(*(int*)h);
@@ -910,7 +910,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe WelmeNex.DataContextWrapper nvd(pk* h)
+    internal static unsafe WelmeNex.DataContextWrapper GetDataContextWrapper(pk* h)
     {
         WelmeNex.DataContextWrapper n;
         var handle = new System.IntPtr(*(int*)h);
@@ -990,7 +990,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nvr(ATL.li* str1, char* psz2)
+    internal static unsafe bool AtlStringNotEqualsCStr(ATL.li* str1, char* psz2)
     {
         int n;
         if (sxx(str1, psz2) != 0)
@@ -1006,9 +1006,9 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.akp* nvt(std.akp* h, GalretiaHLib.mk* A_0, std._Container_base0* A_1)
+    internal static unsafe std.akp* InitMkConstIterator(std.akp* h, GalretiaHLib.mk* A_0, std._Container_base0* A_1)
     {
-        nwe((std.akn*)h, A_0, A_1);
+        InitMkIterator((std.akn*)h, A_0, A_1);
         return h;
     }
 
@@ -1043,7 +1043,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nwd(std.akn* h, std.akn* _Right)
+    internal static unsafe bool MkIteratorsEqual(std.akn* h, std.akn* _Right)
     {
         nxj(h, _Right);
         int p;
@@ -1060,29 +1060,29 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.akn* nub(std.akn* h)
+    internal static unsafe std.akn* IncrementMkIterator(std.akn* h)
     {
         *(int*)h = *(int*)h + 4;
         std.akn* n = h;
         return n;
     }
 
-    internal static unsafe std.akn* nwe(std.akn* h, GalretiaHLib.mk* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.akn* InitMkIterator(std.akn* h, GalretiaHLib.mk* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)h = (int)_Parg;
         mgb((std._Iterator_base0*)h, (void*)_Pvector);
         return h;
     }
 
-    internal static unsafe std.alc* nwg(std.ml* h)
+    internal static unsafe std.alc* GetMkAllocator(std.ml* h)
     {
         std.alc* n = nxk((std.alj*)h);
         return n;
     }
 
-    internal static unsafe void nwi(std.ml* h)
+    internal static unsafe void TidyMkVector(std.ml* h)
     {
-        std.alc* al = nwg(h);
+        std.alc* al = GetMkAllocator(h);
 
         std.alr* p = (std.alr*)h;
         GalretiaHLib.mk** myData = (GalretiaHLib.mk**)p;
@@ -1102,7 +1102,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint nwj(std.ml* h)
+    internal static unsafe uint GetMkVectorCapacity(std.ml* h)
     {
         std.alr* n = (std.alr*)h;
         uint p = (uint)(*(int*)((nint)n + 8) - *(int*)n >> 2);
@@ -1222,7 +1222,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe CComponentManager* nxg(GalretiaHLib.aki.CData* h)
+    internal static unsafe CComponentManager* GetDataComponentManager(GalretiaHLib.aki.CData* h)
     {
         CComponentManager* n = (CComponentManager*)*(int*)((nint)h + 4);
         return n;

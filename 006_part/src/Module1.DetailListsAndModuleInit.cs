@@ -357,7 +357,7 @@ internal partial class Module1
 	internal unsafe static pk* AssignDataContext(pk* h, pk* r)
 	{
 		CWAInstallerHelper.DataContextWrapper dataContextWrapper = null;
-		dataContextWrapper = nvd(r);
+		dataContextWrapper = GetDataContextWrapper(r);
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)h));
 		handle.Target = dataContextWrapper;
 		return h;

@@ -984,7 +984,7 @@ internal partial class Module1
     {
         while (_First != _Last)
         {
-            if (mle(_First,  _Val)) 
+            if (AtlStringEqualsCStr(_First,  _Val)) 
             {
                 break;
             }
