@@ -125,12 +125,12 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe void nlo(std.pp* h)
+    internal static unsafe void DestroyPrVector(std.pp* h)
     {
         TidyPrVector(h);
     }
 
-    internal static unsafe void nlq(std.pq* h)
+    internal static unsafe void DestroyPsVector(std.pq* h)
     {
         TidyPsVector(h);
     }
@@ -214,7 +214,7 @@ internal partial class Module1
 
     internal static unsafe std.st* GetPrAllocator(std.pp* h)
     {
-        std.st* n = nmi((std.ta*)h);
+        std.st* n = GetPrPairAllocator((std.ta*)h);
         return n;
     }
 
@@ -225,7 +225,7 @@ internal partial class Module1
 
     internal static unsafe std.su* GetPsAllocator(std.pq* h)
     {
-        std.su* n = nmj((std.tb*)h);
+        std.su* n = GetPsPairAllocator((std.tb*)h);
         return n;
     }
 
@@ -234,13 +234,13 @@ internal partial class Module1
         mag((void*)_Ptr, _Count * 4u);
     }
 
-    internal static unsafe std.st* nmi(std.ta* h)
+    internal static unsafe std.st* GetPrPairAllocator(std.ta* h)
     {
         std.st* n = (std.st*)h;
         return n;
     }
 
-    internal static unsafe std.su* nmj(std.tb* h)
+    internal static unsafe std.su* GetPsPairAllocator(std.tb* h)
     {
         std.su* n = (std.su*)h;
         return n;
@@ -252,16 +252,16 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.ta* nml(std.ta* h, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.ta* ConstructPrVectorPair(std.ta* h, std._Zero_then_variadic_args_t A_0)
     {
-        nmq((std.st*)h);
+        InitPrAllocator((std.st*)h);
         ClearPrVectorData((std.vp*)h);
         return h;
     }
 
-    internal static unsafe std.tb* nmm(std.tb* h, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.tb* ConstructPsVectorPair(std.tb* h, std._Zero_then_variadic_args_t A_0)
     {
-        nms((std.su*)h);
+        InitPsAllocator((std.su*)h);
         ClearPsVectorData((std.vq*)h);
         return h;
     }
@@ -293,7 +293,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.st* nmq(std.st* h)
+    internal static unsafe std.st* InitPrAllocator(std.st* h)
     {
         return h;
     }
@@ -307,7 +307,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.su* nms(std.su* h)
+    internal static unsafe std.su* InitPsAllocator(std.su* h)
     {
         return h;
     }
@@ -318,7 +318,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe int* nmu(int* _Arg)
+    internal static unsafe int* ForwardIntPointer(int* _Arg)
     {
         int* h = _Arg;
         return h;
@@ -394,15 +394,15 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void nnh(std.aib* h)
+    internal static unsafe void ReleaseThreadTuplePointer(std.aib* h)
     {
         if (*(int*)h != 0/*NULL*/)
         {
-            DeleteThreadTuple(nni((std.aid*)h), (std.aic*)*(int*)h);
+            DeleteThreadTuple(GetTupleDeleter((std.aid*)h), (std.aic*)*(int*)h);
         }
     }
 
-    internal static unsafe std.aie* nni(std.aid* h)
+    internal static unsafe std.aie* GetTupleDeleter(std.aid* h)
     {
         std.aie* n = (std.aie*)h;
         return n;
@@ -428,16 +428,16 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.aie* nnp(std.aib* h)
+    internal static unsafe std.aie* GetThreadTupleDeleter(std.aib* h)
     {
-        std.aie* n = nni((std.aid*)h);
+        std.aie* n = GetTupleDeleter((std.aid*)h);
         return n;
     }
 
-    internal static unsafe std.aic* nnq(std.aic* h, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
+    internal static unsafe std.aic* ConstructThreadTuple(std.aic* h, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
     {
         std._Exact_args_t x;
-        nod(h, x, ForwardThreadFunction(_This_arg), ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
+        ConstructTupleFromFunction(h, x, ForwardThreadFunction(_This_arg), ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
         return h;
     }
 
@@ -447,7 +447,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.aid* nns(std.aid* h, std._One_then_variadic_args_t __unnamed000, std.aie* _Val1, std.aic** n)
+    internal static unsafe std.aid* ConstructThreadTuplePointer(std.aid* h, std._One_then_variadic_args_t __unnamed000, std.aie* _Val1, std.aic** n)
     {
         nnr(_Val1);
         *(int*)h = *(int*)nof(n);
@@ -508,10 +508,10 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.aic* nod(std.aic* h, std._Exact_args_t __unnamed000, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
+    internal static unsafe std.aic* ConstructTupleFromFunction(std.aic* h, std._Exact_args_t __unnamed000, a.aia* _This_arg, CComponent** n, char** p, char** r, char** s, int* t)
     {
         std._Exact_args_t x;
-        nog((std.aif*)h, x, ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
+        ConstructTupleFromComponent((std.aif*)h, x, ForwardComponentPointer(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadStringArg(s), ForwardThreadIntArg(t));
         noh((std.aig*)((nint)h + 20), ForwardThreadFunction(_This_arg));
         return h;
     }
@@ -528,11 +528,11 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.aif* nog(std.aif* h, std._Exact_args_t __unnamed000, CComponent** _This_arg, char** n, char** p, char** r, int* s)
+    internal static unsafe std.aif* ConstructTupleFromComponent(std.aif* h, std._Exact_args_t __unnamed000, CComponent** _This_arg, char** n, char** p, char** r, int* s)
     {
         std._Exact_args_t t;
-        noj((std.aih*)h, t, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadIntArg(s));
-        nok((std.aii*)((nint)h + 16), ForwardComponentPointer(_This_arg));
+        ConstructTupleFromFirstString((std.aih*)h, t, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadStringArg(r), ForwardThreadIntArg(s));
+        StoreTupleComponent((std.aii*)((nint)h + 16), ForwardComponentPointer(_This_arg));
         return h;
     }
 
@@ -542,56 +542,56 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe std.aih* noj(std.aih* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, char** p, int* r)
+    internal static unsafe std.aih* ConstructTupleFromFirstString(std.aih* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, char** p, int* r)
     {
         std._Exact_args_t s;
-        nol((std.aij*)h, s, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadIntArg(r));
-        nom((std.aik*)((nint)h + 12), ForwardThreadStringArg(_This_arg));
+        ConstructTupleFromSecondString((std.aij*)h, s, ForwardThreadStringArg(n), ForwardThreadStringArg(p), ForwardThreadIntArg(r));
+        StoreTupleString((std.aik*)((nint)h + 12), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
-    internal static unsafe std.aii* nok(std.aii* h, CComponent** _Arg)
+    internal static unsafe std.aii* StoreTupleComponent(std.aii* h, CComponent** _Arg)
     {
         *(int*)h = *(int*)ForwardComponentPointer(_Arg);
         return h;
     }
 
-    internal static unsafe std.aij* nol(std.aij* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, int* p)
+    internal static unsafe std.aij* ConstructTupleFromSecondString(std.aij* h, std._Exact_args_t __unnamed000, char** _This_arg, char** n, int* p)
     {
         std._Exact_args_t r;
-        non((std.ail*)h, r, ForwardThreadStringArg(n), ForwardThreadIntArg(p));
-        nom((std.aik*)((nint)h + 8), ForwardThreadStringArg(_This_arg));
+        ConstructTupleFromThirdString((std.ail*)h, r, ForwardThreadStringArg(n), ForwardThreadIntArg(p));
+        StoreTupleString((std.aik*)((nint)h + 8), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
-    internal static unsafe std.aik* nom(std.aik* h, char** _Arg)
+    internal static unsafe std.aik* StoreTupleString(std.aik* h, char** _Arg)
     {
         *(int*)h = *(int*)ForwardThreadStringArg(_Arg);
         return h;
     }
 
-    internal static unsafe std.ail* non(std.ail* h, std._Exact_args_t __unnamed000, char** _This_arg, int* n)
+    internal static unsafe std.ail* ConstructTupleFromThirdString(std.ail* h, std._Exact_args_t __unnamed000, char** _This_arg, int* n)
     {
         std._Exact_args_t p;
-        noo((std.aim*)h, p, ForwardThreadIntArg(n));
-        nom((std.aik*)((nint)h + 4), ForwardThreadStringArg(_This_arg));
+        ConstructTupleFromIntArg((std.aim*)h, p, ForwardThreadIntArg(n));
+        StoreTupleString((std.aik*)((nint)h + 4), ForwardThreadStringArg(_This_arg));
         return h;
     }
 
-    internal static unsafe std.aim* noo(std.aim* h, std._Exact_args_t __unnamed000, int* _This_arg)
+    internal static unsafe std.aim* ConstructTupleFromIntArg(std.aim* h, std._Exact_args_t __unnamed000, int* _This_arg)
     {
         std._Exact_args_t n;
-        nop((std.oz*)h, n);
-        noq((std.ain*)h, ForwardThreadIntArg(_This_arg));
+        ConstructEmptyTuple((std.oz*)h, n);
+        StoreTupleIntArg((std.ain*)h, ForwardThreadIntArg(_This_arg));
         return h;
     }
 
-    internal static unsafe std.oz* nop(std.oz* h, std._Exact_args_t A_0)
+    internal static unsafe std.oz* ConstructEmptyTuple(std.oz* h, std._Exact_args_t A_0)
     {
         return h;
     }
 
-    internal static unsafe std.ain* noq(std.ain* h, int* _Arg)
+    internal static unsafe std.ain* StoreTupleIntArg(std.ain* h, int* _Arg)
     {
         *(int*)h = *ForwardThreadIntArg(_Arg);
         return h;
@@ -806,7 +806,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nus(std.aks* h, std.aks* _Right)
+    internal static unsafe bool AksIteratorsEqual(std.aks* h, std.aks* _Right)
     {
         int p;
         if (*(int*)h == *(int*)_Right)
@@ -822,7 +822,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.akm* nut(std.aks* h)
+    internal static unsafe std.akm* DereferenceAksIterator(std.aks* h)
     {
         std.akm* n = (std.akm*)(*(int*)h + 16);
         return n;
@@ -830,15 +830,15 @@ internal partial class Module1
 
     internal static unsafe std.akk* nuu(std.ajx* h)
     {
-        std.akk* n = nuy((std.akt*)h);
+        std.akk* n = DereferenceAktIterator((std.akt*)h);
         return n;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nuv(std.akt* h, std.akt* _Right)
+    internal static unsafe bool AktIteratorsDiffer(std.akt* h, std.akt* _Right)
     {
         int p;
-        if (!nuw(h, _Right))
+        if (!AktIteratorsEqual(h, _Right))
         {
             p = 1;
         }
@@ -852,7 +852,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nuw(std.akt* h, std.akt* _Right)
+    internal static unsafe bool AktIteratorsEqual(std.akt* h, std.akt* _Right)
     {
         int p;
         if (*(int*)h == *(int*)_Right)
@@ -868,7 +868,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.akk* nuy(std.akt* h)
+    internal static unsafe std.akk* DereferenceAktIterator(std.akt* h)
     {
         std.akk* n = (std.akk*)(*(int*)h + 16);
         return n;
@@ -880,20 +880,20 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void nva(GalretiaHLib.aki* h)
+    internal static unsafe void DestroyComponentManagerPointer(GalretiaHLib.aki* h)
     {
-        nwt(h);
+        ReleaseComponentManagerPointer(h);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe GalretiaHLib.aki* nvb(GalretiaHLib.aki* h, GalretiaHLib.aki* autoPointer)
+    internal static unsafe GalretiaHLib.aki* ConstructComponentManagerPointer(GalretiaHLib.aki* h, GalretiaHLib.aki* autoPointer)
     {
         *(int*)h = 0/*NULL*/;
-        nwu(h, autoPointer);
+        AssignComponentManagerPointer(h, autoPointer);
         return h;
     }
 
-    internal static unsafe GalretiaHLib.aki* nvb(GalretiaHLib.aki* h, int @null)
+    internal static unsafe GalretiaHLib.aki* ConstructComponentManagerPointer(GalretiaHLib.aki* h, int @null)
     {
         *(int*)h = 0/*NULL*/;
         return h;
@@ -919,7 +919,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe std.akv* nvf(std.aku* h, std.akv* n, ATL.li* _Keyval)
+    internal static unsafe std.akv* FindAkuKey(std.aku* h, std.akv* n, ATL.li* _Keyval)
     {
         nvu(n, nyq(h, _Keyval), nww(h));
         std.akv* p = n;
@@ -940,14 +940,14 @@ internal partial class Module1
         nyr(n, nwx(h));
     }
 
-    internal static unsafe std.ajx* nvj(std.akw* h, std.ajx* n, ATL.li* _Keyval)
+    internal static unsafe std.ajx* FindAkwKey(std.akw* h, std.ajx* n, ATL.li* _Keyval)
     {
         nvv(n, nys(h, _Keyval), tev(h));
         std.ajx* p = n;
         return p;
     }
 
-    internal static unsafe void nvk(std.akw* h)
+    internal static unsafe void ClearAkw(std.akw* h)
     {
         std.alb* p = tev(h);
         nwz(p, null);
@@ -961,7 +961,7 @@ internal partial class Module1
         *(int*)((nint)p + 4) = 0;
     }
 
-    internal static unsafe uint nvl(std.akw* h)
+    internal static unsafe uint GetAkwSize(std.akw* h)
     {
         uint n = (uint)(*(int*)((nint)nxa(h) + 4));
         return n;
@@ -1158,7 +1158,7 @@ internal partial class Module1
         return h;
     }
 
-    internal static unsafe void nwt(GalretiaHLib.aki* h)
+    internal static unsafe void ReleaseComponentManagerPointer(GalretiaHLib.aki* h)
     {
         if (*(int*)h != 0/*NULL*/)
         {
@@ -1167,9 +1167,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe GalretiaHLib.aki* nwu(GalretiaHLib.aki* h, GalretiaHLib.aki* autoPointer)
+    internal static unsafe GalretiaHLib.aki* AssignComponentManagerPointer(GalretiaHLib.aki* h, GalretiaHLib.aki* autoPointer)
     {
-        nwt(h);
+        ReleaseComponentManagerPointer(h);
         *(int*)h = *(int*)autoPointer;
         nxt(h);
         GalretiaHLib.aki* n = h;
