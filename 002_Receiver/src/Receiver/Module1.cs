@@ -770,7 +770,7 @@ internal partial class Module1
         *(std.tc**)self = BuyHeadNodeTc((std.te*)self);
     }
 
-    internal static unsafe std.tg* fee(std.tg* self, std._One_then_variadic_args_t _Tag, std.gb* _Val1, std._Zero_then_variadic_args_t* p)
+    internal static unsafe std.tg* ConstructPairTg(std.tg* self, std._One_then_variadic_args_t _Tag, std.gb* _Val1, std._Zero_then_variadic_args_t* p)
     {
         std._Zero_then_variadic_args_t zero = *p;
         *(void**)self = null;
@@ -891,7 +891,7 @@ internal partial class Module1
         return (std.uf*)self;
     }
 
-    internal static unsafe std.tx* fgr(std.tx* self, std.tx* _Right)
+    internal static unsafe std.tx* MoveTreeTx(std.tx* self, std.tx* _Right)
     {
         *(void**)self = null;
         *(void**)((nint)self + 4) = null;
@@ -996,7 +996,7 @@ internal partial class Module1
         return fje(self, last, value);
     }
 
-    internal static unsafe std.ui* fib(std.ui* self, std._One_then_variadic_args_t _Tag, std.gb* _Val1, std._Zero_then_variadic_args_t* p)
+    internal static unsafe std.ui* ConstructPairUi(std.ui* self, std._One_then_variadic_args_t _Tag, std.gb* _Val1, std._Zero_then_variadic_args_t* p)
     {
         std._Zero_then_variadic_args_t zero = *p;
         *(void**)self = null;
@@ -1209,27 +1209,27 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fly(CSDKToaster* self)
+    internal static unsafe void DestroyToaster(CSDKToaster* self)
     {
     }
 
-    internal static unsafe void fmb(CSDKCallback* self)
+    internal static unsafe void DestroyCallback(CSDKCallback* self)
     {
     }
 
-    internal static unsafe void fmd(CSDKPluginRequest* self)
+    internal static unsafe void DestroyPluginRequest(CSDKPluginRequest* self)
     {
     }
 
-    internal static unsafe void fnl(CSDKSRManager* self)
+    internal static unsafe void DestroySRManager(CSDKSRManager* self)
     {
     }
 
-    internal static unsafe void fof(CSDKV8Handler* self)
+    internal static unsafe void DestroyV8Handler(CSDKV8Handler* self)
     {
     }
 
-    internal static unsafe void fpf(CSDKV9Handler* self)
+    internal static unsafe void DestroyV9Handler(CSDKV9Handler* self)
     {
     }
 
