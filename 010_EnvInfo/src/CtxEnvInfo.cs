@@ -461,9 +461,9 @@ namespace EnvInfo
 
 
 
-        void GetWMIObjectsInOneCsvFile_v2(string dirPath, string csvFile, string strScope, string strSearch)
+        void GetWMIClassInstancesInOneCsvFile(string dirPath, string csvFile, string strScope, string strSearch)
         {
-            TraceLogLine("GetWMIObjectsInOneCsvFile_v2 Enter: strScope:{0}, strSearch:{1} ", strScope, strSearch);
+            TraceLogLine("GetWMIClassInstancesInOneCsvFile Enter: strScope:{0}, strSearch:{1} ", strScope, strSearch);
             ManagementObjectCollection? moc = null;
             StreamWriter? sw = null;
 
@@ -554,7 +554,7 @@ namespace EnvInfo
                 if (moc != null)
                     moc.Dispose();
             }
-            TraceLogLine("GetWMIObjectsInOneCsvFile_v2 Exit: strScope:{0}, strSearch:{1} ", strScope, strSearch);
+            TraceLogLine("GetWMIClassInstancesInOneCsvFile Exit: strScope:{0}, strSearch:{1} ", strScope, strSearch);
         }
 
         void GetRegistry(RegistryKey thisKey, Boolean bGetValue, Boolean bRecursive, StreamWriter sw)
@@ -859,7 +859,7 @@ namespace EnvInfo
         }
         public void GetEnvVariablesInOneCsvFile(string dirPath, string csvFile)
         {
-            GetWMIObjectsInOneCsvFile_v2(dirPath, csvFile, @"root\cimv2", "win32_environment");
+            GetWMIClassInstancesInOneCsvFile(dirPath, csvFile, @"root\cimv2", "win32_environment");
         }
         public void GetAppEventLogInOneCsvFile(int days, string dirPath, string csvFile)
         {
